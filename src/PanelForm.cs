@@ -101,11 +101,11 @@ namespace Herbal
                 {
 
                     this.btnStart.Enabled = true;
-                    this.btnStart.Image = new System.Drawing.Bitmap("Content\\start.png");
+                    this.btnStart.Image = new System.Drawing.Bitmap("Content/start.png");
                     this.toolTip2.SetToolTip(this.btnStart, "Start");
                     this.btnVisualization.Enabled = true;
 
-                    this.btnVisualization.Image = new System.Drawing.Bitmap("Content\\visualizationOn.png");
+                    this.btnVisualization.Image = new System.Drawing.Bitmap("Content/visualizationOn.png");
                     this.toolTip3.SetToolTip(this.btnVisualization, "Visualization off");
 
                     this.btnHero.Enabled = true;
@@ -169,7 +169,7 @@ namespace Herbal
             // so a second click sees the new state.
             if (VVisualization.IsStopped)
             {
-                btnStart.Image = new System.Drawing.Bitmap("Content\\pause.png");
+                btnStart.Image = new System.Drawing.Bitmap("Content/pause.png");
                 this.toolTip2.SetToolTip(this.btnStart, "Pause");
                 VVisualization.IsStopped = false;
                 // The simulation runs on its own thread so the form stays responsive; Stop is
@@ -185,7 +185,7 @@ namespace Herbal
             }
             else
             {
-                btnStart.Image = new System.Drawing.Bitmap("Content\\start.png");
+                btnStart.Image = new System.Drawing.Bitmap("Content/start.png");
                 this.toolTip2.SetToolTip(this.btnStart, "Start");
                 VVisualization.IsStopped = true;
                 Control.Stop();
@@ -265,13 +265,13 @@ namespace Herbal
 
             if (Program.visualization.Visualize)
             {
-                this.btnVisualization.Image = new System.Drawing.Bitmap("Content\\visualizationOff.png");
+                this.btnVisualization.Image = new System.Drawing.Bitmap("Content/visualizationOff.png");
                 this.toolTip3.SetToolTip(this.btnVisualization, "Visualization on");
                 Program.visualization.Visualize = false;                
             }
             else
             {
-                this.btnVisualization.Image = new System.Drawing.Bitmap("Content\\visualizationOn.png");
+                this.btnVisualization.Image = new System.Drawing.Bitmap("Content/visualizationOn.png");
                 this.toolTip3.SetToolTip(this.btnVisualization, "Visualization off");
                 Program.visualization.Visualize = true;
                 // Drawing is prepared again before it resumes, since nothing was drawn while it
@@ -329,7 +329,7 @@ namespace Herbal
             {
 
                 Program.visualization.toDelete = false;
-                this.btnDelete.Image = new System.Drawing.Bitmap("Content\\delete.png");
+                this.btnDelete.Image = new System.Drawing.Bitmap("Content/delete.png");
             }
             else
             {
@@ -337,12 +337,12 @@ namespace Herbal
                 {
                     Program.visualization.toAdd = false;
                     Program.visualization.toSelect = false;
-                    this.btnAdd.Image = new System.Drawing.Bitmap("Content\\add.png");
-                    this.btnSelect.Image = new System.Drawing.Bitmap("Content\\select.gif");
+                    this.btnAdd.Image = new System.Drawing.Bitmap("Content/add.png");
+                    this.btnSelect.Image = new System.Drawing.Bitmap("Content/select.gif");
 
                 }
                 Program.visualization.toDelete = true;
-                this.btnDelete.Image = new System.Drawing.Bitmap("Content\\deleteOn.JPG");
+                this.btnDelete.Image = new System.Drawing.Bitmap("Content/deleteOn.JPG");
 
             }
         }
@@ -353,7 +353,7 @@ namespace Herbal
             if (Program.visualization.toAdd == true)
             {
                 Program.visualization.toAdd = false;
-                this.btnAdd.Image = new System.Drawing.Bitmap("Content\\add.png");
+                this.btnAdd.Image = new System.Drawing.Bitmap("Content/add.png");
                 Program.visualization.toAddFood = false;
             }
             else
@@ -362,15 +362,15 @@ namespace Herbal
                 {
                     Program.visualization.toDelete = false;
                     Program.visualization.toSelect = false;
-                    this.btnDelete.Image = new System.Drawing.Bitmap("Content\\delete.png");
-                    this.btnSelect.Image = new System.Drawing.Bitmap("Content\\select.gif");
+                    this.btnDelete.Image = new System.Drawing.Bitmap("Content/delete.png");
+                    this.btnSelect.Image = new System.Drawing.Bitmap("Content/select.gif");
 
                 }
                 // Entering add mode enables the add-food button on the tools form; leaving it
                 // clears toAddFood.
                 tools.btnAddFood.Enabled = true;
                 Program.visualization.toAdd = true;
-                this.btnAdd.Image = new System.Drawing.Bitmap("Content\\addOn.JPG");
+                this.btnAdd.Image = new System.Drawing.Bitmap("Content/addOn.JPG");
 
             }
         }
@@ -387,7 +387,7 @@ namespace Herbal
             {
 
                 Program.visualization.toSelect = false;
-                this.btnSelect.Image = new System.Drawing.Bitmap("Content\\select.gif");
+                this.btnSelect.Image = new System.Drawing.Bitmap("Content/select.gif");
             }
             else
             {
@@ -396,11 +396,11 @@ namespace Herbal
 
                     Program.visualization.toDelete = false;
                     Program.visualization.toAdd = false;
-                    this.btnDelete.Image = new System.Drawing.Bitmap("Content\\delete.png");
-                    this.btnAdd.Image = new System.Drawing.Bitmap("Content\\add.png");
+                    this.btnDelete.Image = new System.Drawing.Bitmap("Content/delete.png");
+                    this.btnAdd.Image = new System.Drawing.Bitmap("Content/add.png");
                 }
                 Program.visualization.toSelect = true;
-                this.btnSelect.Image = new System.Drawing.Bitmap("Content\\selectOn.GIF");
+                this.btnSelect.Image = new System.Drawing.Bitmap("Content/selectOn.GIF");
 
             }
         }

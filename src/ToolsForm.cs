@@ -40,7 +40,7 @@ namespace Herbal
         {
             if (Program.visualization.toSelect == true)
             {
-                button5.Image = new Bitmap(@"Content\selected_2.png");
+                button5.Image = new Bitmap(@"Content/selected_2.png");
             }
         }
 
@@ -84,11 +84,11 @@ namespace Herbal
         {
             hideForms();
             Program.visualization.toAddFood = false;
-            btnAddFood.Image = new Bitmap(@"Content\add_food.png");
+            btnAddFood.Image = new Bitmap(@"Content/add_food.png");
             if (Program.visualization.toDelete == true)
             {
                 Program.visualization.toDelete = false;
-                btnDelete.Image = new Bitmap(@"Content\delete.png");
+                btnDelete.Image = new Bitmap(@"Content/delete.png");
                 return;
             }
             else
@@ -97,15 +97,15 @@ namespace Herbal
                 {
                     Program.visualization.toAdd = false;
                     Program.visualization.toSelect = false;
-                    btnAddFood.Image = new Bitmap(@"Content\add_food.png");
-                    button5.Image = new Bitmap(@"Content\select_2.png");
+                    btnAddFood.Image = new Bitmap(@"Content/add_food.png");
+                    button5.Image = new Bitmap(@"Content/select_2.png");
 
                 }
             }
             Program.visualization.toAdd = false;
             Program.visualization.toSelect = false;
             Program.visualization.toDelete = true;
-            btnDelete.Image = new Bitmap(@"Content\delete_active.png");
+            btnDelete.Image = new Bitmap(@"Content/delete_active.png");
         }
 
         private void button3_Click(object sender, EventArgs e)
@@ -165,14 +165,14 @@ namespace Herbal
                 Program.visualization.toDelete = false;
                 Program.visualization.toSelect = false;
                 Program.visualization.toAddFood = true;
-                btnAddFood.Image = new Bitmap(@"Content\add_food_active.png");
-                button5.Image = new Bitmap(@"Content\select_2.png");
-                btnDelete.Image = new Bitmap(@"Content\delete.png");
+                btnAddFood.Image = new Bitmap(@"Content/add_food_active.png");
+                button5.Image = new Bitmap(@"Content/select_2.png");
+                btnDelete.Image = new Bitmap(@"Content/delete.png");
             }
             else
             {
                 Program.visualization.toAddFood = false;
-                btnAddFood.Image = new Bitmap(@"Content\add_food.png");
+                btnAddFood.Image = new Bitmap(@"Content/add_food.png");
             }
         }
 
@@ -194,11 +194,11 @@ namespace Herbal
         private void button5_Click(object sender, EventArgs e)
         {
             Program.visualization.toAddFood = false;
-            btnAddFood.Image = new Bitmap(@"Content\add_food.png");
+            btnAddFood.Image = new Bitmap(@"Content/add_food.png");
             if (Program.visualization.toSelect == true)
             {
                 Program.visualization.toSelect = false;
-                button5.Image = new Bitmap(@"Content\select_2.png");
+                button5.Image = new Bitmap(@"Content/select_2.png");
             }
             else
             {
@@ -206,11 +206,11 @@ namespace Herbal
                 {
                     Program.visualization.toDelete = false;
                     Program.visualization.toAdd = false;
-                    btnDelete.Image = new Bitmap(@"Content\delete.png");
-                    btnAddFood.Image = new Bitmap(@"Content\add_food.png");
+                    btnDelete.Image = new Bitmap(@"Content/delete.png");
+                    btnAddFood.Image = new Bitmap(@"Content/add_food.png");
                 }
                 Program.visualization.toSelect = true;
-                button5.Image = new Bitmap(@"Content\selected_2.png");
+                button5.Image = new Bitmap(@"Content/selected_2.png");
             }
         }
     }

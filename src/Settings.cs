@@ -1,0 +1,115 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Herbal
+{
+    /// <summary>
+    /// The settings dialog: hosts the species, reporting and action parameters pages. Each page is
+    /// a form of its own that saves its changes when the user leaves it, for another page or for
+    /// the Close button.
+    /// </summary>
+    public class Settings : Form
+    {
+        private IContainer components = null;
+        private TabControl tabControl1;
+        private TabPage tabSpecies;
+        private TabPage tabReporting;
+        private TabPage tabActionsParameters;
+        private Button btnClose;
+
+        public Settings()
+        {
+            InitializeComponent();
+            embed(new SpeciesSettings(), tabSpecies);
+            embed(new ReporterSettings(), tabReporting);
+            embed(new ActionsParametersSettings(), tabActionsParameters);
+        }
+
+        private static void embed(Form page, TabPage tabPage)
+        {
+            page.TopLevel = false;
+            page.FormBorderStyle = FormBorderStyle.None;
+            page.Dock = DockStyle.Fill;
+            tabPage.Controls.Add(page);
+            page.Show();
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.tabControl1 = new TabControl();
+            this.tabSpecies = new TabPage();
+            this.tabReporting = new TabPage();
+            this.tabActionsParameters = new TabPage();
+            this.btnClose = new Button();
+            this.tabControl1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.tabSpecies);
+            this.tabControl1.Controls.Add(this.tabReporting);
+            this.tabControl1.Controls.Add(this.tabActionsParameters);
+            this.tabControl1.Location = new Point(12, 12);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new Size(1000, 730);
+            this.tabControl1.TabIndex = 0;
+            // 
+            // tabSpecies
+            // 
+            this.tabSpecies.Name = "tabSpecies";
+            this.tabSpecies.TabIndex = 0;
+            this.tabSpecies.Text = "Species";
+            // 
+            // tabReporting
+            // 
+            this.tabReporting.Name = "tabReporting";
+            this.tabReporting.TabIndex = 1;
+            this.tabReporting.Text = "Reporting";
+            // 
+            // tabActionsParameters
+            // 
+            this.tabActionsParameters.Name = "tabActionsParameters";
+            this.tabActionsParameters.TabIndex = 2;
+            this.tabActionsParameters.Text = "Action parameters";
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new Point(937, 748);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new Size(75, 23);
+            this.btnClose.TabIndex = 1;
+            this.btnClose.Text = "Close";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new EventHandler(this.btnClose_Click);
+            // 
+            // Settings
+            // 
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(1024, 780);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.tabControl1);
+            this.Name = "Settings";
+            this.Text = "Settings";
+            this.tabControl1.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+    }
+}
