@@ -282,11 +282,12 @@ namespace Herbal
         /// </summary>
         private void saveChanges()
         {
-            // Row 1, move alt, is loaded and saved to the file but not applied to any action
-            // instance here.
             ActionMove.Instance.EnergyCost = ActionParameters[0, 0];
             ActionMove.Instance.Penalization = ActionParameters[0, 1];
             ActionMove.Instance.NumberOfTicks = ActionParameters[0, 2];
+            ActionMove2.Instance.EnergyCost = ActionParameters[1, 0];
+            ActionMove2.Instance.Penalization = ActionParameters[1, 1];
+            ActionMove2.Instance.NumberOfTicks = ActionParameters[1, 2];
             ActionWait.Instance.EnergyCost = ActionParameters[2, 0];
             ActionWait.Instance.Penalization = ActionParameters[2, 1];
             ActionWait.Instance.NumberOfTicks = ActionParameters[2, 2];

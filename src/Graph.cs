@@ -107,13 +107,12 @@ namespace Herbal
             Control.AddGraph(this);
         }
 
-        private void Graph_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            Control.RemoveGraph(this);
-        }
-
+        /// <summary>
+        /// Leaves Control however the window goes, closed by the user or by the program's exit.
+        /// </summary>
         protected override void Dispose(bool disposing)
         {
+            Control.RemoveGraph(this);
             if (disposing && this.components != null)
                 this.components.Dispose();
             base.Dispose(disposing);
@@ -145,7 +144,6 @@ namespace Herbal
             this.Name = "Graph";
             this.Text = "Graph";
             this.Load += new EventHandler(this.Graph_Load);
-            this.FormClosed += new FormClosedEventHandler(this.Graph_FormClosed);
             ((ISupportInitialize)(this.pbGraph)).EndInit();
             this.ResumeLayout(false);
         }

@@ -33,22 +33,14 @@ namespace Microsoft.Xna.Framework.Input
     public static class Mouse
     {
         private static MouseState state;
-        private static bool polled;
-        private static bool releaseLater;
+        private static Queue<MouseState> changes = new Queue<MouseState>();
 
         /// <summary>
-        /// A press is reported by at least one GetState, however short the click.
+        /// Every press and release is reported by one GetState in turn, however short the click.
         /// </summary>
         public static MouseState GetState()
         {
-            MouseState current = state;
-            polled = true;
-            if (releaseLater)
-            {
-                state.LeftButton = ButtonState.Released;
-                releaseLater = false;
-            }
-            return current;
+            return changes.Count > 0 ? changes.Dequeue() : state;
         }
 
         internal static void Attach(Control window)
@@ -65,22 +57,15 @@ namespace Microsoft.Xna.Framework.Input
                 if (e.Button == MouseButtons.Left)
                 {
                     state.LeftButton = ButtonState.Pressed;
-                    polled = false;
+                    changes.Enqueue(state);
                 }
             };
             window.MouseUp += delegate(object sender, MouseEventArgs e)
             {
-                if (e.Button != MouseButtons.Left)
-                {
-                    return;
-                }
-                if (polled)
+                if (e.Button == MouseButtons.Left)
                 {
                     state.LeftButton = ButtonState.Released;
-                }
-                else
-                {
-                    releaseLater = true;
+                    changes.Enqueue(state);
                 }
             };
             window.MouseWheel += delegate(object sender, MouseEventArgs e)
