@@ -280,7 +280,7 @@ namespace Herbal
         /// <summary>
         /// Update actions parameters
         /// </summary>
-        private void saveChanges()
+        internal void saveChanges()
         {
             ActionMove.Instance.EnergyCost = ActionParameters[0, 0];
             ActionMove.Instance.Penalization = ActionParameters[0, 1];

@@ -701,7 +701,7 @@ namespace Herbal
         }
 
         /** Save changes into the config class */
-        private void saveChanges()
+        internal void saveChanges()
         {
             // Passing forced = true makes an empty period box turn coral and abort the save. The
             // same happens for text that is not a number and for values of zero or less. In every

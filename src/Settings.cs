@@ -7,8 +7,8 @@ namespace Herbal
 {
     /// <summary>
     /// The settings dialog: hosts the species, reporting and action parameters pages. Each page is
-    /// a form of its own that saves its changes when the user leaves it, for another page or for
-    /// the Close button.
+    /// a form of its own; the reporting and action parameters pages save their changes when the
+    /// user leaves them, for another page or for the Close button.
     /// </summary>
     public class Settings : Form
     {
@@ -36,8 +36,39 @@ namespace Herbal
             page.Show();
         }
 
+        private void Settings_Load(object sender, EventArgs e)
+        {
+            // A modal dialog disables the program's other forms; under Mono these include the
+            // pages embedded here, which are forms too.
+            foreach (TabPage tabPage in tabControl1.TabPages)
+            {
+                tabPage.Controls[0].Enabled = true;
+            }
+        }
+
+        /// <summary>
+        /// Mono raises no Leave for a form embedded in another, so the page that is left saves here.
+        /// </summary>
+        private void savePage(TabPage tabPage)
+        {
+            if (tabPage == tabReporting)
+            {
+                ((ReporterSettings)tabPage.Controls[0]).saveChanges();
+            }
+            else if (tabPage == tabActionsParameters)
+            {
+                ((ActionsParametersSettings)tabPage.Controls[0]).saveChanges();
+            }
+        }
+
+        private void tabControl1_Deselecting(object sender, TabControlCancelEventArgs e)
+        {
+            savePage(e.TabPage);
+        }
+
         private void btnClose_Click(object sender, EventArgs e)
         {
+            savePage(tabControl1.SelectedTab);
             this.Close();
         }
 
@@ -70,6 +101,7 @@ namespace Herbal
             this.tabControl1.SelectedIndex = 0;
             this.tabControl1.Size = new Size(1000, 730);
             this.tabControl1.TabIndex = 0;
+            this.tabControl1.Deselecting += new TabControlCancelEventHandler(this.tabControl1_Deselecting);
             // 
             // tabSpecies
             // 
@@ -108,6 +140,7 @@ namespace Herbal
             this.Controls.Add(this.tabControl1);
             this.Name = "Settings";
             this.Text = "Settings";
+            this.Load += new EventHandler(this.Settings_Load);
             this.tabControl1.ResumeLayout(false);
             this.ResumeLayout(false);
         }

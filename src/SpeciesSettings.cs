@@ -654,6 +654,9 @@ namespace Herbal
                 tBoxAgeVariance.Text = node.ChildNodes[0].Value;
             }
 
+            // The default species' conditions and actions go back to the "all" lists, so the
+            // species gets only those of the file.
+            loadConditionsAndActions();
             List<string> conditionList = new List<string>();
             popsizenode = xmldoc.GetElementsByTagName("Conditions");
             {

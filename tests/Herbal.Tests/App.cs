@@ -36,6 +36,7 @@ namespace Herbal.Tests
             Config.foodCount = true;
             Config.reportFilepath = Path.Combine(Path.GetTempPath(), "Herbal report " + Guid.NewGuid() + ".csv");
             VVisualization.IsStopped = true;
+            Control.universe = null;
         }
 
         /// <summary>
