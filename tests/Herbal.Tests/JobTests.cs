@@ -118,7 +118,7 @@ namespace Herbal.Tests
                 Assert.Equal(1, ((Organism)Control.universe.Map[cell[0], cell[1]]).selected);
                 Assert.Same(Control.universe.Map[cell[0], cell[1]], Control.universe.selectOrg.selectedOne);
                 App.ClickCell(cell[0], cell[1]);
-                Assert.Equal(1, Program.DataSource.ListOfHeroes.Count);
+                Assert.Single(Program.DataSource.ListOfHeroes);
             });
         }
 
@@ -198,8 +198,8 @@ namespace Herbal.Tests
                 App.Click(heroes, "button1");
                 App.Find<ListBox>(heroes, "lBoxSelectedHeroes").SelectedIndex = 0;
                 App.Click(heroes, "button2");
-                Assert.Equal(1, Program.DataSource.ListOfSelectedHeroes.Count);
-                Assert.Equal(1, Program.DataSource.ListOfSelectedHeroesCount.Count);
+                Assert.Single(Program.DataSource.ListOfSelectedHeroes);
+                Assert.Single(Program.DataSource.ListOfSelectedHeroesCount);
             });
         }
 
