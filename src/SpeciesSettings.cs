@@ -429,6 +429,9 @@ namespace Herbal
             cBoxSpawnArea.Items.Add("Southern half");
             cBoxSpawnArea.Items.Add("Western half");
             cBoxSpawnArea.SelectedIndex = 0;
+            // The species selected by the constructor's binding is shown again, now that the
+            // colours are there.
+            lBoxAllSpecies_SelectedIndexChanged(this, EventArgs.Empty);
         }
 
         /**

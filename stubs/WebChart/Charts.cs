@@ -34,11 +34,18 @@ namespace WebChart
     {
         public Color[] Colors { get; set; }
 
+        /// <summary>
+        /// The slices are named on the pie only when no legend names them.
+        /// </summary>
         internal override void AddTo(GraphPane pane)
         {
+            pane.XAxis.IsVisible = false;
+            pane.YAxis.IsVisible = false;
+            pane.XAxis.MajorGrid.IsVisible = false;
             for (int i = 0; i < Data.Count; i++)
             {
-                pane.AddPieSlice(Data[i].YValue, Colors[i % Colors.Length], 0, Data[i].XValue);
+                PieItem slice = pane.AddPieSlice(Data[i].YValue, Colors[i % Colors.Length], 0, Data[i].XValue);
+                slice.LabelType = pane.Legend.IsVisible ? PieLabelType.None : PieLabelType.Name;
             }
         }
     }
