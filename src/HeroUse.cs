@@ -351,6 +351,10 @@ namespace Herbal
             // yet, so it still gives the removed hero's position.
             Program.DataSource.ListOfSelectedHeroes.RemoveAt(this.lBoxSelectedHeroes.SelectedIndex);
             Program.DataSource.ListOfSelectedHeroesCount.RemoveAt(this.lBoxSelectedHeroes.SelectedIndex);
+            // A fresh binding context drops the list positions kept from before the removal, which
+            // Mono would select again, out of range.
+            this.lBoxSelectedHeroes.BindingContext = new BindingContext();
+            this.lBoxSelectedHeroesCount.BindingContext = new BindingContext();
             this.lBoxSelectedHeroes.DataSource = null;
             this.lBoxSelectedHeroes.DataSource = Program.DataSource.ListOfSelectedHeroes;
             this.lBoxSelectedHeroesCount.DataSource = null;

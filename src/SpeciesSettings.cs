@@ -208,6 +208,9 @@ namespace Herbal
             catch
             {
             }
+            // A fresh binding context drops the list position kept from before the removal, which
+            // Mono would select again, out of range.
+            lBoxAllSpecies.BindingContext = new BindingContext();
             lBoxAllSpecies.DataSource = null;
             lBoxAllSpecies.DataSource = Program.DataSource.getSpeciesList();
         }

@@ -194,12 +194,11 @@ namespace Herbal.Tests
                 Assert.Equal(403, Control.universe.Organisms.Count);
                 Assert.Equal(3, Control.universe.Organisms.Count(organism => organism.hero == 1));
 
-                available.SelectedIndex = 0;
-                App.Click(heroes, "button1");
                 App.Find<ListBox>(heroes, "lBoxSelectedHeroes").SelectedIndex = 0;
                 App.Click(heroes, "button2");
-                Assert.Single(Program.DataSource.ListOfSelectedHeroes);
-                Assert.Single(Program.DataSource.ListOfSelectedHeroesCount);
+                Assert.Empty(Program.DataSource.ListOfSelectedHeroes);
+                Assert.Empty(Program.DataSource.ListOfSelectedHeroesCount);
+                Assert.Equal(2, available.Items.Count);
             });
         }
 

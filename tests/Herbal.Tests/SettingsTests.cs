@@ -128,6 +128,23 @@ namespace Herbal.Tests
             Assert.Equal(saved.AvailableActions, loaded.AvailableActions);
         }
 
+        [Fact]
+        public void RemovingASpeciesRemovesItsPopulationAndSpawnAreaToo()
+        {
+            App.Reset();
+            Program.DataSource.addDefaultSpecies(2);
+            using (SpeciesSettings page = new SpeciesSettings())
+            {
+                page.Show();
+                App.Find<ListBox>(page, "lBoxAllSpecies").SelectedIndex = 1;
+                App.Click(page, "btnRemoveSpecies");
+                App.Click(page, "btnRemoveSpecies");
+            }
+            Assert.Empty(Program.DataSource.ListOfSpecies);
+            Assert.Empty(Program.DataSource.ListOfPopulationsSize);
+            Assert.Empty(Program.DataSource.ListOfSpawnAreas);
+        }
+
         private static void Call(object owner, string method, params object[] arguments)
         {
             owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, arguments);
