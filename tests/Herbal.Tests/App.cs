@@ -30,6 +30,7 @@ namespace Herbal.Tests
             Config.mapRowCount = Config.DEFAULT_MAP_ROW_COUNT;
             Config.mapColCount = Config.DEFAULT_MAP_COL_COUNT;
             Config.mutationRate = 3;
+            Config.cropSize = 500;
             Config.simulationDelay = 0;
             Config.enabledReporting = true;
             Config.reportRate = 20;

@@ -57,8 +57,11 @@ namespace Herbal.Tests
             string[] columns = report[0].Split(';');
             Assert.Equal("Tick number", columns[0]);
             Assert.True(report.Length >= 3);
-            int turns = Array.IndexOf(columns, "All Turn left executions count");
-            Assert.Contains(report.Skip(1), row => float.Parse(row.Split(';')[turns]) > 0);
+            foreach (string column in new string[] { "All Turn left executions count", "See free tile to the left evaluations count" })
+            {
+                int index = Array.IndexOf(columns, column);
+                Assert.Contains(report.Skip(1), row => float.Parse(row.Split(';')[index]) > 0);
+            }
         }
             [Fact]
         public void VisualizationSwitchPeriodAndDelayReachTheRun()
@@ -152,7 +155,7 @@ namespace Herbal.Tests
                 WebChart.LineChart line = App.Private<WebChart.LineChart>(graph, "line");
                 App.WaitFor(() => line.Data.Count >= 3);
                 Assert.Equal(20, float.Parse(line.Data[1].XValue) - float.Parse(line.Data[0].XValue));
-                Assert.Equal(Control.universe.Organisms.Count > 0, line.Data.Last().YValue > 0);
+                Assert.Equal(400f, line.Data[0].YValue);
                 Assert.NotNull(App.Find<PictureBox>(graph, "pbGraph").Image);
             });
         }
@@ -223,6 +226,7 @@ namespace Herbal.Tests
             App.Start(panel =>
             {
                 Program.DataSource.ListOfPopulationsSize[0] = 3;
+                Config.cropSize = 0;
                 App.Click(panel, "btnInit");
                 foreach (Organism organism in Control.universe.Organisms)
                 {

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Herbal.Model;
 using Herbal.Model.Rules;
+using Herbal.Visualization;
+using Microsoft.Xna.Framework;
 using Xunit;
 using Action = Herbal.Model.Rules.Action;
 
@@ -124,6 +126,23 @@ namespace Herbal.Tests
             mother.Energy = 200;
             ActionCross.Instance.Execute(mother);
             Assert.Equal(1, mother.NumberOfOffsprings);
+        }
+            [Fact]
+        public void CameraStaysRightOfAndBelowTheMapCornerWithinItsZoomRange()
+        {
+            VCamera camera = new VCamera();
+            camera.Pos = new Vector2(10, 10);
+            camera.Move(new Vector2(-20, 5));
+            Assert.Equal(10f, camera.Pos.X);
+            camera.Move(new Vector2(5, 5));
+            Assert.Equal(15f, camera.Pos.Y);
+            camera.doZoom(5);
+            Assert.Equal(1.4f, camera.Zoom);
+            camera.doZoom(-5);
+            Assert.Equal(0.1f, camera.Zoom);
+            Vector2 centre = Vector2.Transform(camera.Pos, camera.GetTransformation(null));
+            Assert.Equal(625f, centre.X, 3);
+            Assert.Equal(384f, centre.Y, 3);
         }
     }
 }
