@@ -68,7 +68,8 @@ namespace WebChart
             GraphPane pane = new GraphPane(new RectangleF(0, 0, Size.Width, Size.Height),
                 Title == null ? "" : Title.Text, XTitle == null ? "" : XTitle.Text, "");
             pane.Legend.IsVisible = HasChartLegend;
-            pane.Legend.Position = LegendPos.Right;
+            // A legend asked to be too wide for the right side goes below, so the chart keeps room.
+            pane.Legend.Position = Legend.Width * 2 < Size.Width ? LegendPos.Right : LegendPos.Bottom;
             pane.XAxis.MajorGrid.IsVisible = GridLines == GridLines.Vertical;
             foreach (Chart chart in Charts)
             {
