@@ -16,14 +16,14 @@ namespace WebChart
         {
         }
 
+        /// <summary>
+        /// ZedGraph lays out its own axis text, so the format is not kept.
+        /// </summary>
         public ChartText(StringFormat format)
         {
-            StringFormat = format;
         }
 
         public string Text { get; set; }
-
-        public StringFormat StringFormat { get; set; }
     }
 
     public class ChartLegend
