@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -19,6 +20,24 @@ namespace Herbal.Tests
     /// </summary>
     static class App
     {
+        /// <summary>
+        /// Simulation threads that Start clicks made. A thread started from the program's UI thread
+        /// inherits this value and, on its start, adds itself unless it is a pool or background
+        /// thread (or the UI thread itself, running an Invoke).
+        /// </summary>
+        static readonly List<Thread> simulations = new List<Thread>();
+        static readonly AsyncLocal<Thread> programThread = new AsyncLocal<Thread>(change =>
+        {
+            Thread thread = Thread.CurrentThread;
+            if (change.ThreadContextChanged && change.CurrentValue != null && change.CurrentValue != thread && !thread.IsThreadPoolThread && !thread.IsBackground)
+            {
+                lock (simulations)
+                {
+                    simulations.Add(thread);
+                }
+            }
+        });
+
         /// <summary>
         /// Fresh species setup (the default species), default settings touched by the tests, and a
         /// report file of the test's own.
@@ -42,11 +61,14 @@ namespace Herbal.Tests
 
         /// <summary>
         /// Runs Program.Main; once the panel shows, the script runs on the program's UI thread, and
-        /// when it returns the run is paused and the program exits.
+        /// when it returns the run is paused and the program exits once every simulation thread has
+        /// left Control.Start, so that none of them goes on into the next test.
         /// </summary>
         public static void Start(Action<PanelForm> script)
         {
             Reset();
+            simulations.Clear();
+            programThread.Value = Thread.CurrentThread;
             Exception failure = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
@@ -69,6 +91,20 @@ namespace Herbal.Tests
                 if (!VVisualization.IsStopped && !panel.IsDisposed)
                 {
                     Click(panel, "btnStart");
+                }
+                try
+                {
+                    WaitFor(() =>
+                    {
+                        lock (simulations)
+                        {
+                            return simulations.All(thread => !thread.IsAlive);
+                        }
+                    });
+                }
+                catch (Exception e)
+                {
+                    failure = failure ?? e;
                 }
                 Application.Exit();
             };
@@ -125,9 +161,18 @@ namespace Herbal.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
+        /// <summary>
+        /// Clicks a button; a click that starts the run waits until its simulation thread is known.
+        /// </summary>
         public static void Click(System.Windows.Forms.Control parent, string name)
         {
+            int known = simulations.Count;
+            bool stopped = VVisualization.IsStopped;
             Find<Button>(parent, name).PerformClick();
+            if (stopped && !VVisualization.IsStopped)
+            {
+                WaitFor(() => simulations.Count > known);
+            }
         }
 
         public static T OpenForm<T>() where T : Form

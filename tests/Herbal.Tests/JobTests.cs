@@ -63,7 +63,8 @@ namespace Herbal.Tests
                 Assert.Contains(report.Skip(1), row => float.Parse(row.Split(';')[index]) > 0);
             }
         }
-            [Fact]
+
+        [Fact]
         public void VisualizationSwitchPeriodAndDelayReachTheRun()
         {
             App.Start(panel =>
