@@ -61,8 +61,8 @@ namespace Herbal.Tests
 
         /// <summary>
         /// Runs Program.Main; once the panel shows, the script runs on the program's UI thread, and
-        /// when it returns the run is paused and the program exits once every simulation thread has
-        /// left Control.Start, so that none of them goes on into the next test.
+        /// when it returns the run is paused and the program exits; Start then returns once every
+        /// simulation thread has left Control.Start, so that none of them goes on into the next test.
         /// </summary>
         public static void Start(Action<PanelForm> script)
         {
@@ -92,25 +92,27 @@ namespace Herbal.Tests
                 {
                     Click(panel, "btnStart");
                 }
-                try
-                {
-                    WaitFor(() =>
-                    {
-                        lock (simulations)
-                        {
-                            return simulations.All(thread => !thread.IsAlive);
-                        }
-                    });
-                }
-                catch (Exception e)
-                {
-                    failure = failure ?? e;
-                }
                 Application.Exit();
             };
             timer.Start();
             typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             timer.Dispose();
+            // Only now, with the program's message loop ended, may the wait pump messages: before
+            // that, DoEvents would take the quit message that an Exit click posted and drop it.
+            try
+            {
+                WaitFor(() =>
+                {
+                    lock (simulations)
+                    {
+                        return simulations.All(thread => !thread.IsAlive);
+                    }
+                });
+            }
+            catch (Exception e)
+            {
+                failure = failure ?? e;
+            }
             if (failure != null)
             {
                 throw new Exception("The script failed: " + failure, failure);
