@@ -414,16 +414,19 @@ namespace Herbal.Model
             // Update current energy
             //////////////////////////////////////////////////////////////////
             energy -= Config.dailyEnergyLoss;
-            // Starvation clears the cell and also resets the map selection, so a selected organism
-            // that dies is no longer held.
+            // Starvation clears the cell and, when this organism is the selected one, also resets
+            // the map selection, so a selected organism that dies is no longer held.
             if (energy <= 0)
             {
                 Control.universe.Map[this.Row, this.Column] = NullObject.Instance;
                 Control.universe.KillOrganism(this);
-                Control.universe.selectOrg.isSel = false;
-                Control.universe.selectOrg.x = 0;
-                Control.universe.selectOrg.y = 0;
-                Control.universe.selectOrg.selectedOne = NullObject.Instance;
+                if (Control.universe.selectOrg.selectedOne == this)
+                {
+                    Control.universe.selectOrg.isSel = false;
+                    Control.universe.selectOrg.x = 0;
+                    Control.universe.selectOrg.y = 0;
+                    Control.universe.selectOrg.selectedOne = NullObject.Instance;
+                }
             }
         }
 

@@ -665,8 +665,22 @@ namespace Herbal.Model
                 {
                     if (each.Species == s)
                     {
-                        // When a species' area fills up, its remaining organisms keep their
-                        // default Row and Column and are never put on the map.
+                        // When a species' area fills up, its remaining organisms go to the free
+                        // cells of the rest of the map. Only when the whole map is full do they
+                        // keep their default Row and Column and are never put on the map.
+                        if (freePositions.Count == 0)
+                        {
+                            for (int i = 0; i < mapHeight; i++)
+                            {
+                                for (int j = 0; j < mapWidth; j++)
+                                {
+                                    if (Map.GetValue(i, j) is NullObject)
+                                    {
+                                        freePositions.Add(new int[] { i, j });
+                                    }
+                                }
+                            }
+                        }
                         if (freePositions.Count == 0)
                         {
                             break;
@@ -763,6 +777,8 @@ namespace Herbal.Model
                     deadFood.Add(food);
 
                     FoodCount--;
+                    // Dead food neither gains energy nor reproduces.
+                    continue;
                 }
 
                 // Increase foods daily energy and handle its reproduction when ready
@@ -1342,16 +1358,15 @@ namespace Herbal.Model
                     }
                 }
             }
-            // Gene tallies are gathered only when the global frequency flags are set, yet the
-            // per-species frequency blocks below read them as well. With only the per-species flag
-            // set, they report whatever their counters hold, which is zero after ClearCounters.
-            if (Config.actionsFrequency || Config.conditionsFrequency)
+            // Gene tallies are gathered when any frequency flag is set, global or per species, as
+            // the frequency blocks below all read them.
+            if (Config.actionsFrequency || Config.conditionsFrequency || Config.speciesActionsFrequency || Config.speciesConditionsFrequency)
             {
                 foreach (Organism org in organisms)
                 {
                     foreach (RuleGene rg in ((RuleBasedDNA)org.Dna).Genes)
                     {
-                        if (Config.actionsFrequency)
+                        if (Config.actionsFrequency || Config.speciesActionsFrequency)
                         {
                             foreach (Rules.Action action in rg.Actions)
                             {
@@ -1361,7 +1376,7 @@ namespace Herbal.Model
                                 counters[org.Species + " " + action.Name] = (float)counters[org.Species + " " + action.Name] + 1;
                             }
                         }
-                        if (Config.conditionsFrequency)
+                        if (Config.conditionsFrequency || Config.speciesConditionsFrequency)
                         {
                             foreach (Rules.Condition condition in rg.Conditions)
                             {

@@ -105,16 +105,41 @@ namespace Herbal.Tests
             Organism starving = World.Put(species, 5, 5, Organism.NORTH);
             starving.Energy = 1;
             starving.Dna = new RuleBasedDNA(new List<RuleGene> { Gene(ConditionAlwaysTrue.Instance, ActionWait.Instance) });
+            Control.universe.selectOrg.selectedOne = parent;
+            Control.universe.selectOrg.isSel = true;
 
             Assert.Equal(2, Control.universe.Tick());
             Assert.DoesNotContain(starving, Control.universe.Organisms);
             Assert.Contains(Control.universe.Organisms, organism => organism != parent && organism.Species == species);
+            Assert.Same(parent, Control.universe.selectOrg.selectedOne);
+        }
+
+        [Fact]
+        public void PerSpeciesFrequenciesCountTheGenesWithoutTheGlobalFlags()
+        {
+            Species species = World.Build()[0];
+            Organism me = World.Put(species, 3, 3, Organism.NORTH);
+            me.Dna = new RuleBasedDNA(new List<RuleGene> { Gene(ConditionAlwaysTrue.Instance, ActionWait.Instance) });
+            Config.actionsFrequency = false;
+            Config.conditionsFrequency = false;
+            try
+            {
+                Hashtable report = Control.universe.GetReportData();
+                Assert.Equal(1f, (float)report["Species_1 Wait frequency"]);
+                Assert.Equal(1f, (float)report["Species_1 Always true frequency"]);
+            }
+            finally
+            {
+                Config.actionsFrequency = true;
+                Config.conditionsFrequency = true;
+            }
         }
 
         [Fact]
         public void SavedPopulationLoadsBackAsANewSpeciesWithTheSameGenes()
         {
             Species species = World.Build()[0];
+            species.Color = System.Drawing.Color.FromArgb(10, 20, 30);
             World.Put(species, 3, 3, Organism.NORTH);
             World.Put(species, 4, 4, Organism.NORTH);
             List<Organism> saved = Control.universe.Organisms.ToList();
@@ -128,6 +153,7 @@ namespace Herbal.Tests
             Control.universe.AddPopulation(xmlh.loadOrganimsFromFile(path, loaded), loaded, "Entire map");
 
             Assert.Equal("Species_2", loaded.ToString());
+            Assert.Equal(species.Color.ToArgb(), loaded.Color.ToArgb());
             List<Organism> copies = Control.universe.Organisms.Where(organism => organism.Species == loaded).ToList();
             Assert.Equal(2, copies.Count);
             Assert.All(copies, copy => Assert.Same(copy, Control.universe.Map[copy.Row, copy.Column]));

@@ -90,6 +90,41 @@ namespace Herbal.Tests
         }
 
         [Fact]
+        public void APredatorThatWinsGainsThePreysEnergyLessTheFightCost()
+        {
+            List<Species> species = World.Build(2);
+            species[0].EnergyLimit = 1000;
+            species[1].EnergyLimit = 10000;
+            species[0].Food.Add(species[1]);
+            Organism predator = World.Put(species[0], 3, 3, Organism.EAST);
+            Organism prey = World.Put(species[1], 3, 4, Organism.NORTH);
+            predator.Energy = 500;
+            prey.Energy = 200;
+            ActionMove.Instance.Execute(predator);
+            int fight = 3 * ActionMove.Instance.EnergyCost;
+            Assert.Equal(500 - fight + 200 - fight, predator.Energy);
+            // The dead prey's own act in the same tick leaves the winner's cell alone.
+            prey.Act();
+            Assert.Same(predator, Control.universe.Map[3, 4]);
+        }
+
+        [Fact]
+        public void CloningFindsTheUpperLeftCellWhenItIsTheOnlyFreeOne()
+        {
+            Species species = World.Build()[0];
+            Organism parent = World.Put(species, 3, 3, Organism.NORTH);
+            parent.Energy = 200;
+            parent.Age = 200;
+            for (int row = 2; row <= 4; row++)
+                for (int column = 2; column <= 4; column++)
+                    if (Control.universe.Map[row, column] is NullObject && !(row == 2 && column == 2))
+                        Control.universe.Map[row, column] = Obstacle.Instance;
+            ActionClone.Instance.Execute(parent);
+            Assert.Equal(1, parent.NumberOfOffsprings);
+            Assert.IsType<Organism>(Control.universe.Map[2, 2]);
+        }
+
+        [Fact]
         public void TurnLeftWrapsFromNorthToWest()
         {
             Species species = World.Build()[0];

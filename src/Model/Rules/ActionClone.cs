@@ -69,9 +69,9 @@ namespace Herbal.Model.Rules
 
         public int[] IsTileFreeAround(int y, int x)
         {
-            // Pairs of x,y for the eight neighbours, starting straight up and going round; the
-            // last pair repeats the first and is never reached by the loop of 8.
-            int[] Around = { x, y - 1, x - 1, y, x - 1, y + 1, x, y + 1, x + 1, y + 1, x + 1, y, x + 1, y - 1, x,y-1 };
+            // Pairs of x,y for the eight neighbours, starting straight up and going round to the
+            // upper-left one.
+            int[] Around = { x, y - 1, x - 1, y, x - 1, y + 1, x, y + 1, x + 1, y + 1, x + 1, y, x + 1, y - 1, x - 1, y - 1 };
             int[] Result = new int[3];
             for (int i = 0; i < 8; i++)
             {

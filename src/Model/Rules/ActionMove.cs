@@ -110,12 +110,13 @@ namespace Herbal.Model.Rules
                             organism.Column = this.column;
                             organism.Row = this.row;
                             target.BusyCounter = 2;
-                            // Target energy is set so the fight cost subtracted below decides what
-                            // the winner can gain; the gain is clamped at zero.
-                            target.Energy = Config.dailyEnergyLoss + 1;
-                            Control.universe.KillOrganism(target);
+                            // The winner gains the prey's energy less the fight cost, clamped at
+                            // zero. The prey is then left just enough energy to outlive its own
+                            // act in this tick, so it cannot starve and clear the winner's cell.
                             target.Energy -= this.energyCost * 3;
                             this.energyGain = Math.Max(target.Energy, 0);
+                            target.Energy = Config.dailyEnergyLoss + 1;
+                            Control.universe.KillOrganism(target);
                             // A win costs three times the move cost, the same multiplier a lost
                             // fight charges both sides.
                             organism.Energy = Math.Min(organism.Energy - (this.energyCost * 3) + this.energyGain, organism.Species.EnergyLimit);
