@@ -208,7 +208,7 @@ namespace Herbal
                         return true;
                     }
                 }
-                catch (FormatException)
+                catch (Exception)
                 {
                     tBox.BackColor = Color.Coral;
                     return false;

@@ -41,9 +41,12 @@ namespace Herbal
         /// </summary>
         /// <param name="speciesReport"></param>
         public static void AddSpeciesReports(SpeciesReports speciesReport) {
-            // This adds to the pending list without taking a lock. Start moves pending entries
-            // into the live list on its next report pass.
-            newSpeciesReports.Add(speciesReport);
+            // The pending list has a lock of its own, so a form can register while Start holds the
+            // live list's lock. Start moves pending entries into the live list on its next report
+            // pass.
+            lock (newSpeciesReports) {
+                newSpeciesReports.Add(speciesReport);
+            }
         }
 
         /// <summary>
@@ -61,9 +64,9 @@ namespace Herbal
         /// </summary>
         /// <param name="speciesReport"></param>
         public static void RemoveSpeciesReport(SpeciesReports speciesReport) {
-            // This removes from the live list without taking the lock that Start holds while it
-            // iterates that list.
-            speciesReports.Remove(speciesReport);
+            // The report is only flagged; Start removes flagged reports from the live list after
+            // its refresh pass, so the list is never changed while it is enumerated.
+            speciesReport.delete = true;
         }
 
         /// <summary>
@@ -147,8 +150,10 @@ namespace Herbal
                                 // while speciesReports is locked, so AddSpeciesReports never
                                 // alters the list during enumeration. A new report gets no data
                                 // until the next report pass.
-                                speciesReports.AddRange(newSpeciesReports);
-                                newSpeciesReports.Clear();
+                                lock (newSpeciesReports) {
+                                    speciesReports.AddRange(newSpeciesReports);
+                                    newSpeciesReports.Clear();
+                                }
                             }
                             reportcounter = 0;
                         }

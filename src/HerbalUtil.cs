@@ -1,9 +1,12 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
 
 namespace Herbal
 {
     /// <summary>
-    /// Helpers shared by the model.
+    /// Helpers shared by the model and the forms.
     /// </summary>
     static class HerbalUtil
     {
@@ -19,6 +22,21 @@ namespace Herbal
                 list[i] = list[j];
                 list[j] = swap;
             }
+        }
+
+        /// <summary>
+        /// The colour that a Color.Name stands for: a known colour by its name, and a colour made
+        /// from ARGB values by its ARGB value in hexadecimal, which is its name.
+        /// </summary>
+        public static Color ColorFromName(string name)
+        {
+            Color color = Color.FromName(name);
+            int argb;
+            if (!color.IsKnownColor && Int32.TryParse(name, NumberStyles.HexNumber, null, out argb))
+            {
+                color = Color.FromArgb(argb);
+            }
+            return color;
         }
     }
 }

@@ -276,6 +276,9 @@ namespace Herbal
         public HeroUse()
         {
             this.InitializeComponent();
+            // The two species boxes show the same list; a binding context of its own keeps the
+            // second box's choice apart from the first's.
+            this.cBoxSpecies2.BindingContext = new BindingContext();
         }
 
         private void HeroUse_Load(object sender, EventArgs e)
@@ -312,6 +315,8 @@ namespace Herbal
                 Program.DataSource.ListOfSelectedHeroes.Add((Organism)this.lBoxHeroes.SelectedItem);
                 // Decimal to int conversion cannot overflow here because the box caps at 100000.
                 Program.DataSource.ListOfSelectedHeroesCount.Add(Convert.ToInt32(this.numericUpDownCount.Value));
+                // A selected hero leaves the available list, as it does when the form is shown.
+                this.lBoxHeroes.Items.Remove(this.lBoxHeroes.SelectedItem);
                 if (Control.universe != null && Program.DataSource.ListOfSelectedHeroes.Count > 0)
                 {
                     // The species passed is always that of the first selected hero, whichever hero
@@ -389,18 +394,20 @@ namespace Herbal
                         }
                     }
                 }
-                SaveFileDialog saveFileDialog = new SaveFileDialog();
-                saveFileDialog.Filter = "XML File|*.xml";
-                saveFileDialog.Title = "Save DNA";
-                saveFileDialog.InitialDirectory = Environment.CurrentDirectory;
-                saveFileDialog.ShowDialog();
-                // An empty file name means the dialog was cancelled, so nothing is written.
-                if (string.Compare(saveFileDialog.FileName, "") == 0)
-                    return;
-                Console.WriteLine(list.Count);
-                // The XMLHerb constructor performs the write; the created object itself is not
-                // kept.
-                new XMLHerb(list, saveFileDialog.FileName);
+                using (SaveFileDialog saveFileDialog = new SaveFileDialog())
+                {
+                    saveFileDialog.Filter = "XML File|*.xml";
+                    saveFileDialog.Title = "Save DNA";
+                    saveFileDialog.InitialDirectory = Environment.CurrentDirectory;
+                    saveFileDialog.ShowDialog();
+                    // An empty file name means the dialog was cancelled, so nothing is written.
+                    if (string.Compare(saveFileDialog.FileName, "") == 0)
+                        return;
+                    Console.WriteLine(list.Count);
+                    // The XMLHerb constructor performs the write; the created object itself is
+                    // not kept.
+                    new XMLHerb(list, saveFileDialog.FileName);
+                }
             }
             else
             {
@@ -534,7 +541,7 @@ namespace Herbal
                     if (string.Compare(xmlNode2.Name, "PopulationSize") == 0)
                         Convert.ToInt32(xmlNode2.ChildNodes[0].Value);
                     if (string.Compare(xmlNode2.Name, "SpeciesColor") == 0)
-                        speciesColor = Color.FromName(xmlNode2.ChildNodes[0].Value);
+                        speciesColor = HerbalUtil.ColorFromName(xmlNode2.ChildNodes[0].Value);
                     if (string.Compare(xmlNode2.Name, "MaxEnergy") == 0)
                         maxEnergy = Convert.ToInt32(xmlNode2.ChildNodes[0].Value);
                     if (string.Compare(xmlNode2.Name, "ConditionsCount") == 0)
@@ -576,25 +583,27 @@ namespace Herbal
         /// </summary>
         private void button5_Click(object sender, EventArgs e)
         {
-            OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.Filter = "XML File|*.xml";
-            openFileDialog.Title = "Load DNA";
-            openFileDialog.InitialDirectory = Environment.CurrentDirectory;
-            openFileDialog.ShowDialog();
-            if (string.Compare(openFileDialog.FileName, "") == 0)
-                return;
-            // The new species is appended and then read back as the last list entry, so the
-            // organisms refer to the same instance held in ListOfSpecies.
-            Program.DataSource.ListOfSpecies.Add(this.loadSpeciesFromFile(openFileDialog.FileName));
-            Species species = Program.DataSource.ListOfSpecies[Program.DataSource.ListOfSpecies.Count - 1];
-            this.loadOrganimsFromFile(openFileDialog.FileName, species);
-            Control.universe.AddPopulation(this.loadOrganimsFromFile(openFileDialog.FileName, species), species, "Entire map".ToString());
-            // A population size of 0 and an entire map spawn area are appended so those lists stay
-            // in step with ListOfSpecies by index.
-            Program.DataSource.ListOfPopulationsSize.Add(0);
-            Program.DataSource.ListOfSpawnAreas.Add("Entire map".ToString());
-            Program.visualization.loadMap2();
-            Program.visualization.initDraw();
+            using (OpenFileDialog openFileDialog = new OpenFileDialog())
+            {
+                openFileDialog.Filter = "XML File|*.xml";
+                openFileDialog.Title = "Load DNA";
+                openFileDialog.InitialDirectory = Environment.CurrentDirectory;
+                openFileDialog.ShowDialog();
+                if (string.Compare(openFileDialog.FileName, "") == 0)
+                    return;
+                // The new species is appended and then read back as the last list entry, so the
+                // organisms refer to the same instance held in ListOfSpecies.
+                Program.DataSource.ListOfSpecies.Add(this.loadSpeciesFromFile(openFileDialog.FileName));
+                Species species = Program.DataSource.ListOfSpecies[Program.DataSource.ListOfSpecies.Count - 1];
+                this.loadOrganimsFromFile(openFileDialog.FileName, species);
+                Control.universe.AddPopulation(this.loadOrganimsFromFile(openFileDialog.FileName, species), species, "Entire map".ToString());
+                // A population size of 0 and an entire map spawn area are appended so those lists
+                // stay in step with ListOfSpecies by index.
+                Program.DataSource.ListOfPopulationsSize.Add(0);
+                Program.DataSource.ListOfSpawnAreas.Add("Entire map".ToString());
+                Program.visualization.loadMap2();
+                Program.visualization.initDraw();
+            }
         }
 
         /// <summary>
@@ -603,7 +612,13 @@ namespace Herbal
         /// </summary>
         private void HeroUse_VisibleChanged(object sender, EventArgs e)
         {
+            // Unbinding first makes the boxes read the lists again, and fresh binding contexts drop
+            // the list positions kept from before, which Mono would select again, out of range.
+            this.lBoxSelectedHeroes.BindingContext = new BindingContext();
+            this.lBoxSelectedHeroesCount.BindingContext = new BindingContext();
+            this.lBoxSelectedHeroesCount.DataSource = null;
             this.lBoxSelectedHeroesCount.DataSource = Program.DataSource.ListOfSelectedHeroesCount;
+            this.lBoxSelectedHeroes.DataSource = null;
             this.lBoxSelectedHeroes.DataSource = Program.DataSource.ListOfSelectedHeroes;
             // Items are cleared first because this list is filled by hand, not bound.
             this.lBoxHeroes.Items.Clear();

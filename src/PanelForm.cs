@@ -41,12 +41,12 @@ namespace Herbal
 
             //Setting Tooltips
             toolTip1.SetToolTip(this.btnInit, "Initialization");
-            toolTip1.SetToolTip(this.btnStart, "Start");
+            toolTip2.SetToolTip(this.btnStart, "Start");
             toolTip1.SetToolTip(this.btnGraph, "Graphs");
             toolTip1.SetToolTip(this.btnHero, "Hero");
             toolTip1.SetToolTip(this.btnSettings, "Settings");
             toolTip1.SetToolTip(this.btnSpecies, "Species");
-            toolTip1.SetToolTip(this.btnVisualization, "Visualization off");
+            toolTip3.SetToolTip(this.btnVisualization, "Visualization off");
             toolTip1.SetToolTip(this.btnexit, "Exit");
 
             // toolTip2 and toolTip3 carry the Start/Pause and Visualization texts, so they can be

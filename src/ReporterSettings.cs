@@ -703,10 +703,11 @@ namespace Herbal
         /** Save changes into the config class */
         internal void saveChanges()
         {
-            // Passing forced = true makes an empty period box turn coral and abort the save. The
-            // same happens for text that is not a number and for values of zero or less. In every
-            // such case Config keeps its previous values, including enabledReporting.
-            if (numberControl(tBoxReporterSetting, true))
+            // Unchecked reporting is saved whatever the period box holds. Otherwise, passing forced
+            // = true makes an empty period box turn coral and abort the save. The same happens for
+            // text that is not a number and for values of zero or less. In every such case Config
+            // keeps its previous values, including enabledReporting.
+            if (!cBoxEnableReporting.Checked || numberControl(tBoxReporterSetting, true))
             {
                 try
                 {

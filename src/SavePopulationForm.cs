@@ -57,18 +57,20 @@ namespace Herbal
                         }
                     }
                 }
-                SaveFileDialog saveFileDialog = new SaveFileDialog();
-                saveFileDialog.Filter = "XML File|*.xml";
-                saveFileDialog.Title = "Save DNA";
-                saveFileDialog.InitialDirectory = Environment.CurrentDirectory;
-                saveFileDialog.ShowDialog();
-                // An empty name means the dialog was cancelled, so nothing is written.
-                if (saveFileDialog.FileName != "")
+                using (SaveFileDialog saveFileDialog = new SaveFileDialog())
                 {
-                    Console.WriteLine(list.Count);
-                    // The constructor does the writing; with an empty list it writes no file at
-                    // all.
-                    new XMLHerb((List<Organism>)list, saveFileDialog.FileName);
+                    saveFileDialog.Filter = "XML File|*.xml";
+                    saveFileDialog.Title = "Save DNA";
+                    saveFileDialog.InitialDirectory = Environment.CurrentDirectory;
+                    saveFileDialog.ShowDialog();
+                    // An empty name means the dialog was cancelled, so nothing is written.
+                    if (saveFileDialog.FileName != "")
+                    {
+                        Console.WriteLine(list.Count);
+                        // The constructor does the writing; with an empty list it writes no file
+                        // at all.
+                        new XMLHerb((List<Organism>)list, saveFileDialog.FileName);
+                    }
                 }
             }
             else

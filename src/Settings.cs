@@ -8,7 +8,7 @@ namespace Herbal
     /// <summary>
     /// The settings dialog: hosts the species, reporting and action parameters pages. Each page is
     /// a form of its own; the reporting and action parameters pages save their changes when the
-    /// user leaves them, for another page or for the Close button.
+    /// user leaves them, for another page or by closing the dialog.
     /// </summary>
     public class Settings : Form
     {
@@ -68,8 +68,15 @@ namespace Herbal
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            savePage(tabControl1.SelectedTab);
             this.Close();
+        }
+
+        /// <summary>
+        /// The Close button and the window's own close both end here.
+        /// </summary>
+        private void Settings_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            savePage(tabControl1.SelectedTab);
         }
 
         protected override void Dispose(bool disposing)
@@ -141,6 +148,7 @@ namespace Herbal
             this.Name = "Settings";
             this.Text = "Settings";
             this.Load += new EventHandler(this.Settings_Load);
+            this.FormClosing += new FormClosingEventHandler(this.Settings_FormClosing);
             this.tabControl1.ResumeLayout(false);
             this.ResumeLayout(false);
         }

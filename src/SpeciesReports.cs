@@ -170,7 +170,7 @@ namespace Herbal
         /// <summary>
         /// Fills the combo box from the data source and selects the first item, which sets
         /// speciesString through the SelectedIndexChanged handler. With an empty species list,
-        /// setting index 0 throws.
+        /// nothing is selected.
         /// </summary>
         private void SpeciesReports_Load(object sender, System.EventArgs e)
         {
@@ -178,7 +178,10 @@ namespace Herbal
             {
                 this.cBoxSpecies.Items.Add(Program.DataSource.ListOfSpecies[i]);
             }
-            cBoxSpecies.SelectedIndex = 0;
+            if (cBoxSpecies.Items.Count > 0)
+            {
+                cBoxSpecies.SelectedIndex = 0;
+            }
         }
 
         /// <summary>
@@ -225,7 +228,10 @@ namespace Herbal
                 pcCond.Data.Add(new ChartPoint(c.Name, (float)help[speciesString + " " + c.Name + " frequency"]));
             }
 
+            // Each chart's former bitmap is disposed once the new one is in its picture box.
+            Image oldPieCond = pbPieCond.Image;
             pbPieCond.Image = this.enginePcCond.GetBitmap();
+            oldPieCond.Dispose();
 
 
             // Refresh Conditions evaluations count
@@ -238,7 +244,9 @@ namespace Herbal
                 pcCond2.Data.Add(new ChartPoint(c.Name, (float)help[speciesString + " " + c.Name + " evaluations count"]));
             }
 
+            Image oldPieCond2 = pbPieCond2.Image;
             pbPieCond2.Image = this.enginePcCond2.GetBitmap();
+            oldPieCond2.Dispose();
 
 
             // Refresh Actions frequency
@@ -249,7 +257,9 @@ namespace Herbal
                 pcAct.Data.Add(new ChartPoint(a.Name, (float)help[speciesString + " " + a.Name + " frequency"]));
             }
 
+            Image oldPieAct = pbPieAct.Image;
             pbPieAct.Image = this.enginePcAct.GetBitmap();
+            oldPieAct.Dispose();
 
             
             // Refresh Actions executions count
@@ -261,7 +271,9 @@ namespace Herbal
                 pcAct2.Data.Add(new ChartPoint(a.Name, (float)help[speciesString + " all " + a.Name + " executions count"]));
             }
 
+            Image oldPieAct2 = pbPieAct2.Image;
             pbPieAct2.Image = this.enginePcAct2.GetBitmap();
+            oldPieAct2.Dispose();
         }
 
         /// <summary>

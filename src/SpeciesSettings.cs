@@ -344,8 +344,8 @@ namespace Herbal
         private void button6_Click(object sender, EventArgs e)
         {
             //kontrola cisel a nebo prazdne textboxy
-            if (numberControl(tBoxSpeciesCount, true) & numberControl(tBoxGeneCount, true) & numberControl(tBoxMaxEnergy, true) &                 numberControl(tBoxConditionsCount, true) & numberControl(tBoxActionsCount, true) & numberControl(tBoxAgeLimit, true) &
-                lBoxSpeciesConditions.Items.Count > 0 & lBoxSpeciesActions.Items.Count > 0 & numberControl(tBoxAgeVariance, true))
+            if (numberControlZeroAllowed(tBoxSpeciesCount, true) & numberControl(tBoxGeneCount, true) & numberControl(tBoxMaxEnergy, true) &                 numberControl(tBoxConditionsCount, true) & numberControl(tBoxActionsCount, true) & numberControl(tBoxAgeLimit, true) &
+                lBoxSpeciesConditions.Items.Count > 0 & lBoxSpeciesActions.Items.Count > 0 & numberControlZeroAllowed(tBoxAgeVariance, true))
             {
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.Filter = "XML File|*.xml";
@@ -753,7 +753,8 @@ namespace Herbal
             if (e.Index >= 0)
             {
                 string colorName = ((ComboBox)sender).Items[e.Index].ToString();
-                // A new Font and SolidBrush are created for every item that is drawn.
+                // A new Font and SolidBrush are created for every item that is drawn, and disposed
+                // once it is drawn.
                 Font font = new Font("Arial", 9, FontStyle.Regular);
                 Color color = Color.FromName(colorName);
 
@@ -765,6 +766,8 @@ namespace Herbal
                 // is clipped.
                 graphics.FillRectangle(brush, rectangle.X + 60, rectangle.Y + 3, rectangle.Width - 10, rectangle.Height - 6);
                 graphics.DrawString(colorName, font, System.Drawing.Brushes.Black, rectangle);
+                font.Dispose();
+                brush.Dispose();
             }
         }
 

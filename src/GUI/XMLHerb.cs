@@ -84,7 +84,8 @@ namespace Herbal.GUI
             }
 
             XmlElement colorNode = xmlDoc.CreateElement("SpeciesColor");
-            // Saved by color name, so loading with Color.FromName gives the same color back.
+            // Saved by color name, or by ARGB value in hexadecimal for a colour that has no name,
+            // so loading with HerbalUtil.ColorFromName gives the same color back.
             XmlText textColor = xmlDoc.CreateTextNode(species.Color.Name);
             colorNode.AppendChild(textColor);
 
@@ -369,7 +370,7 @@ namespace Herbal.GUI
                     }
                     if (info.Name == "SpeciesColor")
                     {
-                        color = System.Drawing.Color.FromName(info.ChildNodes[0].Value);
+                        color = HerbalUtil.ColorFromName(info.ChildNodes[0].Value);
                     }
                     if (info.Name == "MaxEnergy")
                     {

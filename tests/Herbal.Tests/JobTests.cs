@@ -197,12 +197,13 @@ namespace Herbal.Tests
                 App.Click(heroes, "button1");
                 Assert.Equal(403, Control.universe.Organisms.Count);
                 Assert.Equal(3, Control.universe.Organisms.Count(organism => organism.hero == 1));
+                Assert.Empty(available.Items);
 
                 App.Find<ListBox>(heroes, "lBoxSelectedHeroes").SelectedIndex = 0;
                 App.Click(heroes, "button2");
                 Assert.Empty(Program.DataSource.ListOfSelectedHeroes);
                 Assert.Empty(Program.DataSource.ListOfSelectedHeroesCount);
-                Assert.Equal(2, available.Items.Count);
+                Assert.Single(available.Items);
             });
         }
 

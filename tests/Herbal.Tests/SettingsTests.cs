@@ -81,17 +81,32 @@ namespace Herbal.Tests
             file.Save(Config.actionParametersPath);
             try
             {
-                App.Start(panel => InSettings(panel, 2, settings =>
+                App.Start(panel =>
                 {
-                    ListBox actions = App.Find<ListBox>(settings, "listBox1");
-                    TextBox cost = App.Find<TextBox>(settings, "textBox1");
-                    actions.SelectedIndex = 0;
-                    Assert.Equal("9", cost.Text);
-                    actions.SelectedIndex = 1;
-                    cost.Text = "7";
-                }));
+                    InSettings(panel, 2, settings =>
+                    {
+                        ListBox actions = App.Find<ListBox>(settings, "listBox1");
+                        TextBox cost = App.Find<TextBox>(settings, "textBox1");
+                        actions.SelectedIndex = 0;
+                        Assert.Equal("9", cost.Text);
+                        actions.SelectedIndex = 1;
+                        cost.Text = "7";
+                    });
+                    // Closed by the window itself, not by the Close button; a number past the int
+                    // range only turns the box coral.
+                    App.Modal(form => form is Settings, () => App.Click(panel, "btnSettings"), settings =>
+                    {
+                        App.Find<TabControl>(settings, "tabControl1").SelectedIndex = 2;
+                        App.Find<ListBox>(settings, "listBox1").SelectedIndex = 2;
+                        TextBox cost = App.Find<TextBox>(settings, "textBox1");
+                        cost.Text = "99999999999";
+                        Assert.Equal(Color.Coral, cost.BackColor);
+                        cost.Text = "5";
+                    });
+                });
                 Assert.Equal(9, ActionMove.Instance.EnergyCost);
                 Assert.Equal(7, ActionMove2.Instance.EnergyCost);
+                Assert.Equal(5, ActionWait.Instance.EnergyCost);
                 file.Load(Config.actionParametersPath);
                 Assert.Equal("7", file.DocumentElement["ActionMoveAlt"]["EnergyCost"].InnerText);
             }
@@ -100,6 +115,7 @@ namespace Herbal.Tests
                 Config.actionParametersPath = original;
                 ActionMove.Instance.EnergyCost = Config.actionMoveEnergyCost;
                 ActionMove2.Instance.EnergyCost = Config.actionMoveAltEnergyCost;
+                ActionWait.Instance.EnergyCost = Config.actionWaitEnergyCost;
             }
         }
 
@@ -117,6 +133,9 @@ namespace Herbal.Tests
                 ListBox species = App.Find<ListBox>(page, "lBoxAllSpecies");
                 species.SelectedIndex = -1;
                 species.SelectedIndex = 0;
+                // An age variance of zero is allowed, so Save asks for the file.
+                App.Find<TextBox>(page, "tBoxAgeVariance").Text = "0";
+                App.Modal(form => form.Text == "Save species setting", () => App.Click(page, "btnSaveToFile"), dialog => { });
                 Call(page, "saveSpeciesToFile", path);
                 Call(page, "loadSpeciesFromFile", path);
             }
