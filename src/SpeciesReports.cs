@@ -17,8 +17,8 @@ namespace Herbal
 	public class SpeciesReports : System.Windows.Forms.Form
     {
         /// <summary>
-        /// Set once the form is closed; the form registers itself with Control in its constructor,
-        /// so this flag is the only sign the form is gone.
+        /// Set once the form is closed, or by Control.RemoveSpeciesReport; the form registers itself
+        /// with Control in its constructor, so this flag is the only sign the form is gone.
         /// </summary>
         public bool delete = false;
 
