@@ -20,7 +20,7 @@ namespace Herbal
         public AddPopulationForm()
         {
             this.InitializeComponent();
-            this.cBoxSpecies.DataSource = (object)Program.DataSource.ListOfSpecies;
+            this.cBoxSpecies.DataSource = Program.DataSource.ListOfSpecies;
         }
 
         private void button3_Click(object sender, EventArgs e)
@@ -38,7 +38,7 @@ namespace Herbal
         private void AddPopulationForm_VisibleChanged(object sender, EventArgs e)
         {
             // Rebinding each time the form is shown picks up species added since it was last open.
-            this.cBoxSpecies.DataSource = (object)Program.DataSource.ListOfSpecies;
+            this.cBoxSpecies.DataSource = Program.DataSource.ListOfSpecies;
         }
 
         protected override void Dispose(bool disposing)

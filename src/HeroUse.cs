@@ -310,7 +310,7 @@ namespace Herbal
         private void button1_Click(object sender, EventArgs e)
         {
             // A count of zero is ignored because the copies box allows a minimum of 0.
-            if (this.lBoxHeroes.SelectedItem != null && this.numericUpDownCount.Value > new Decimal(0))
+            if (this.lBoxHeroes.SelectedItem != null && this.numericUpDownCount.Value > 0)
             {
                 Program.DataSource.ListOfSelectedHeroes.Add((Organism)this.lBoxHeroes.SelectedItem);
                 // Decimal to int conversion cannot overflow here because the box caps at 100000.
@@ -372,7 +372,7 @@ namespace Herbal
         /// </summary>
         private void button3_Click(object sender, EventArgs e)
         {
-            int num = 0;
+            int count = 0;
             if (this.cBoxSpecies.SelectedItem != null)
             {
                 List<Organism> list = new List<Organism>();
@@ -384,12 +384,12 @@ namespace Herbal
                     {
                         if (this.radioButton1.Checked)
                         {
-                            ++num;
+                            ++count;
                             list.Add(o);
                         }
-                        else if (this.radioButton2.Checked && this.numericUpDown1.Value > num)
+                        else if (this.radioButton2.Checked && this.numericUpDown1.Value > count)
                         {
-                            ++num;
+                            ++count;
                             list.Add(o);
                         }
                     }
@@ -421,7 +421,7 @@ namespace Herbal
         /// </summary>
         private void button4_Click(object sender, EventArgs e)
         {
-            Control.universe.AddPopulation(Convert.ToInt32(this.numericUpDown2.Value), (Species)this.cBoxSpecies2.SelectedItem, "Entire map".ToString());
+            Control.universe.AddPopulation(Convert.ToInt32(this.numericUpDown2.Value), (Species)this.cBoxSpecies2.SelectedItem, "Entire map");
             Program.visualization.loadMap2();
             Program.visualization.initDraw();
         }
@@ -437,73 +437,73 @@ namespace Herbal
             // With no resolver, external entities and DTDs named in the file are not fetched.
             xmlDocument.XmlResolver = null;
             xmlDocument.Load(FileName);
-            foreach (XmlNode xmlNode in xmlDocument.GetElementsByTagName("Organism"))
+            foreach (XmlNode organismInfo in xmlDocument.GetElementsByTagName("Organism"))
             {
-                foreach (XmlNode xmlNode1 in xmlNode)
+                foreach (XmlNode info in organismInfo)
                 {
-                    if (string.Compare(xmlNode1.Name, "GeneCount") == 0)
-                        Convert.ToInt32(xmlNode1.ChildNodes[0].Value);
-                    if (string.Compare(xmlNode1.Name, "ConditionsCount") == 0)
-                        Convert.ToInt32(xmlNode1.ChildNodes[0].Value);
-                    if (string.Compare(xmlNode1.Name, "ActionsCount") == 0)
-                        Convert.ToInt32(xmlNode1.ChildNodes[0].Value);
-                    if (string.Compare(xmlNode1.Name, "DNA") == 0)
+                    if (string.Compare(info.Name, "GeneCount") == 0)
+                        Convert.ToInt32(info.ChildNodes[0].Value);
+                    if (string.Compare(info.Name, "ConditionsCount") == 0)
+                        Convert.ToInt32(info.ChildNodes[0].Value);
+                    if (string.Compare(info.Name, "ActionsCount") == 0)
+                        Convert.ToInt32(info.ChildNodes[0].Value);
+                    if (string.Compare(info.Name, "DNA") == 0)
                     {
-                        List<RuleGene> list1 = new List<RuleGene>();
-                        int num = 0;
-                        List<string> list2 = new List<string>();
-                        List<string> list3 = new List<string>();
+                        List<RuleGene> genes = new List<RuleGene>();
+                        int geneCount = 0;
+                        List<string> conditionNames = new List<string>();
+                        List<string> actionNames = new List<string>();
                         // The condition and action name lists are cleared at the end of each pass,
                         // so each gene gets only its own names.
-                        foreach (XmlNode xmlNode2 in xmlNode1)
+                        foreach (XmlNode gene in info)
                         {
-                            if (xmlNode2.HasChildNodes && xmlNode2.HasChildNodes)
+                            if (gene.HasChildNodes)
                             {
-                                foreach (XmlNode xmlNode3 in xmlNode2.ChildNodes)
+                                foreach (XmlNode line in gene.ChildNodes)
                                 {
-                                    if (string.Compare(xmlNode3.Name, "Conditions") == 0)
+                                    if (string.Compare(line.Name, "Conditions") == 0)
                                     {
-                                        if (xmlNode3.HasChildNodes)
+                                        if (line.HasChildNodes)
                                         {
-                                            foreach (XmlNode xmlNode4 in xmlNode3.ChildNodes)
-                                                list2.Add(xmlNode4.ChildNodes[0].Value);
+                                            foreach (XmlNode condition in line.ChildNodes)
+                                                conditionNames.Add(condition.ChildNodes[0].Value);
                                         }
                                     }
-                                    else if (string.Compare(xmlNode3.Name, "Actions") == 0 && xmlNode3.HasChildNodes)
+                                    else if (string.Compare(line.Name, "Actions") == 0 && line.HasChildNodes)
                                     {
-                                        foreach (XmlNode xmlNode4 in xmlNode3.ChildNodes)
-                                            list3.Add(xmlNode4.ChildNodes[0].Value);
+                                        foreach (XmlNode action in line.ChildNodes)
+                                            actionNames.Add(action.ChildNodes[0].Value);
                                     }
                                 }
                             }
                             List<Condition> conditionList = new List<Condition>();
                             List<Model.Rules.Action> actionList = new List<Model.Rules.Action>();
-                            for (int index = 0; index < list2.Count; ++index)
+                            for (int index = 0; index < conditionNames.Count; ++index)
                             {
                                 // Names are resolved against the known conditions; a name with no
                                 // match is dropped, and a name matching several entries adds each
                                 // one.
                                 foreach (Condition condition in Program.ExistingConditions)
                                 {
-                                    if (condition.Name == list2[index])
+                                    if (condition.Name == conditionNames[index])
                                         conditionList.Add(condition);
                                 }
                             }
-                            for (int index = 0; index < list3.Count; ++index)
+                            for (int index = 0; index < actionNames.Count; ++index)
                             {
                                 foreach (Model.Rules.Action action in Program.ExistingActions)
                                 {
-                                    if (action.Name == list3[index])
+                                    if (action.Name == actionNames[index])
                                         actionList.Add(action);
                                 }
                             }
                             // Gene numbers start at 1 and follow document order inside DNA.
-                            ++num;
-                            list1.Add(new RuleGene(conditionList, actionList, num));
-                            list2.Clear();
-                            list3.Clear();
+                            ++geneCount;
+                            genes.Add(new RuleGene(conditionList, actionList, geneCount));
+                            conditionNames.Clear();
+                            actionNames.Clear();
                         }
-                        organismList.Add(new Organism(species, list1));
+                        organismList.Add(new Organism(species, genes));
                     }
                 }
             }
@@ -522,7 +522,7 @@ namespace Herbal
             XmlDocument xmlDocument = new XmlDocument();
             xmlDocument.XmlResolver = null;
             xmlDocument.Load(FileName);
-            XmlNodeList elementsByTagName = xmlDocument.GetElementsByTagName("SpeciesDeclaration");
+            XmlNodeList nodes = xmlDocument.GetElementsByTagName("SpeciesDeclaration");
             Color speciesColor = Color.Green;
             int geneCount = 0;
             int maxEnergy = 0;
@@ -530,50 +530,50 @@ namespace Herbal
             int ageVariance = 0;
             int conditionsCount = 0;
             int actionsCount = 0;
-            List<string> stringList1 = new List<string>();
-            List<string> stringList2 = new List<string>();
-            foreach (XmlNode xmlNode1 in elementsByTagName)
+            List<string> actionNames = new List<string>();
+            List<string> conditionNames = new List<string>();
+            foreach (XmlNode speciesInfo in nodes)
             {
-                foreach (XmlNode xmlNode2 in xmlNode1)
+                foreach (XmlNode info in speciesInfo)
                 {
-                    if (string.Compare(xmlNode2.Name, "GeneCount") == 0)
-                        geneCount = Convert.ToInt32(xmlNode2.ChildNodes[0].Value);
-                    if (string.Compare(xmlNode2.Name, "PopulationSize") == 0)
-                        Convert.ToInt32(xmlNode2.ChildNodes[0].Value);
-                    if (string.Compare(xmlNode2.Name, "SpeciesColor") == 0)
-                        speciesColor = HerbalUtil.ColorFromName(xmlNode2.ChildNodes[0].Value);
-                    if (string.Compare(xmlNode2.Name, "MaxEnergy") == 0)
-                        maxEnergy = Convert.ToInt32(xmlNode2.ChildNodes[0].Value);
-                    if (string.Compare(xmlNode2.Name, "ConditionsCount") == 0)
-                        conditionsCount = Convert.ToInt32(xmlNode2.ChildNodes[0].Value);
-                    if (string.Compare(xmlNode2.Name, "ActionsCount") == 0)
-                        actionsCount = Convert.ToInt32(xmlNode2.ChildNodes[0].Value);
-                    if (string.Compare(xmlNode2.Name, "GeneSelection") == 0)
-                        Convert.ToInt32(xmlNode2.ChildNodes[0].Value);
-                    if (string.Compare(xmlNode2.Name, "AgeLimit") == 0)
-                        ageLimit = Convert.ToInt32(xmlNode2.ChildNodes[0].Value);
-                    if (string.Compare(xmlNode2.Name, "AgeVariance") == 0)
-                        ageVariance = Convert.ToInt32(xmlNode2.ChildNodes[0].Value);
-                    if (string.Compare(xmlNode2.Name, "Conditions") == 0)
+                    if (string.Compare(info.Name, "GeneCount") == 0)
+                        geneCount = Convert.ToInt32(info.ChildNodes[0].Value);
+                    if (string.Compare(info.Name, "PopulationSize") == 0)
+                        Convert.ToInt32(info.ChildNodes[0].Value);
+                    if (string.Compare(info.Name, "SpeciesColor") == 0)
+                        speciesColor = HerbalUtil.ColorFromName(info.ChildNodes[0].Value);
+                    if (string.Compare(info.Name, "MaxEnergy") == 0)
+                        maxEnergy = Convert.ToInt32(info.ChildNodes[0].Value);
+                    if (string.Compare(info.Name, "ConditionsCount") == 0)
+                        conditionsCount = Convert.ToInt32(info.ChildNodes[0].Value);
+                    if (string.Compare(info.Name, "ActionsCount") == 0)
+                        actionsCount = Convert.ToInt32(info.ChildNodes[0].Value);
+                    if (string.Compare(info.Name, "GeneSelection") == 0)
+                        Convert.ToInt32(info.ChildNodes[0].Value);
+                    if (string.Compare(info.Name, "AgeLimit") == 0)
+                        ageLimit = Convert.ToInt32(info.ChildNodes[0].Value);
+                    if (string.Compare(info.Name, "AgeVariance") == 0)
+                        ageVariance = Convert.ToInt32(info.ChildNodes[0].Value);
+                    if (string.Compare(info.Name, "Conditions") == 0)
                     {
-                        foreach (XmlNode xmlNode3 in xmlNode2)
+                        foreach (XmlNode condition in info)
                         {
-                            if (xmlNode3.HasChildNodes)
-                                stringList2.Add(xmlNode3.ChildNodes[0].Value);
+                            if (condition.HasChildNodes)
+                                conditionNames.Add(condition.ChildNodes[0].Value);
                         }
                     }
-                    if (string.Compare(xmlNode2.Name, "Actions") == 0)
+                    if (string.Compare(info.Name, "Actions") == 0)
                     {
-                        foreach (XmlNode xmlNode3 in xmlNode2)
+                        foreach (XmlNode action in info)
                         {
-                            if (xmlNode3.HasChildNodes)
-                                stringList1.Add(xmlNode3.ChildNodes[0].Value);
+                            if (action.HasChildNodes)
+                                actionNames.Add(action.ChildNodes[0].Value);
                         }
                     }
                 }
             }
-            List<Condition> conditionsList = Program.DataSource.getConditionsList(stringList2);
-            List<Model.Rules.Action> actionsList = Program.DataSource.getActionsList(stringList1);
+            List<Condition> conditionsList = Program.DataSource.getConditionsList(conditionNames);
+            List<Model.Rules.Action> actionsList = Program.DataSource.getActionsList(actionNames);
             return new Species(listIndex, speciesColor, geneCount, maxEnergy, ageLimit, ageVariance, actionsCount, conditionsCount, conditionsList, actionsList, true, new List<Species>());
         }
 
@@ -596,11 +596,11 @@ namespace Herbal
                 Program.DataSource.ListOfSpecies.Add(this.loadSpeciesFromFile(openFileDialog.FileName));
                 Species species = Program.DataSource.ListOfSpecies[Program.DataSource.ListOfSpecies.Count - 1];
                 this.loadOrganimsFromFile(openFileDialog.FileName, species);
-                Control.universe.AddPopulation(this.loadOrganimsFromFile(openFileDialog.FileName, species), species, "Entire map".ToString());
+                Control.universe.AddPopulation(this.loadOrganimsFromFile(openFileDialog.FileName, species), species, "Entire map");
                 // A population size of 0 and an entire map spawn area are appended so those lists
                 // stay in step with ListOfSpecies by index.
                 Program.DataSource.ListOfPopulationsSize.Add(0);
-                Program.DataSource.ListOfSpawnAreas.Add("Entire map".ToString());
+                Program.DataSource.ListOfSpawnAreas.Add("Entire map");
                 Program.visualization.loadMap2();
                 Program.visualization.initDraw();
             }

@@ -26,7 +26,7 @@ namespace Herbal
         public SavePopulationForm()
         {
             this.InitializeComponent();
-            this.cBoxSpecies.DataSource = (object)Program.DataSource.ListOfSpecies;
+            this.cBoxSpecies.DataSource = Program.DataSource.ListOfSpecies;
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace Herbal
         /// </summary>
         private void button3_Click(object sender, EventArgs e)
         {
-            int num = 0;
+            int count = 0;
             if (this.cBoxSpecies.SelectedItem != null)
             {
                 List<Organism> list = new List<Organism>();
@@ -43,16 +43,16 @@ namespace Herbal
                 {
                     // Compared by reference, so only organisms holding the very species object
                     // shown in the combo box are picked.
-                    if ((object)organism.Species == this.cBoxSpecies.SelectedItem)
+                    if (organism.Species == this.cBoxSpecies.SelectedItem)
                     {
                         if (this.radioButton1.Checked)
                         {
-                            ++num;
+                            ++count;
                             list.Add(organism);
                         }
-                        else if (this.radioButton2.Checked && this.numericUpDown1.Value > (decimal)num)
+                        else if (this.radioButton2.Checked && this.numericUpDown1.Value > count)
                         {
-                            ++num;
+                            ++count;
                             list.Add(organism);
                         }
                     }
@@ -69,7 +69,7 @@ namespace Herbal
                         Console.WriteLine(list.Count);
                         // The constructor does the writing; with an empty list it writes no file
                         // at all.
-                        new XMLHerb((List<Organism>)list, saveFileDialog.FileName);
+                        new XMLHerb(list, saveFileDialog.FileName);
                     }
                 }
             }
@@ -80,7 +80,7 @@ namespace Herbal
         private void SavePopulationForm_VisibleChanged(object sender, EventArgs e)
         {
             // Rebinding each time the form is shown picks up species added since it was last open.
-            this.cBoxSpecies.DataSource = (object)Program.DataSource.ListOfSpecies;
+            this.cBoxSpecies.DataSource = Program.DataSource.ListOfSpecies;
         }
 
         protected override void Dispose(bool disposing)

@@ -134,10 +134,10 @@ namespace Herbal
                 xmlh.loadOrganimsFromFile(open.FileName, species);
                 // Organisms are read from the file twice; only this second result goes into the
                 // world.
-                Herbal.Control.universe.AddPopulation(xmlh.loadOrganimsFromFile(open.FileName, species), species, "Entire map".ToString());
+                Herbal.Control.universe.AddPopulation(xmlh.loadOrganimsFromFile(open.FileName, species), species, "Entire map");
                 // Keeps the size and spawn area lists parallel with the species list.
                 Program.DataSource.ListOfPopulationsSize.Add(0);
-                Program.DataSource.ListOfSpawnAreas.Add("Entire map".ToString());
+                Program.DataSource.ListOfSpawnAreas.Add("Entire map");
                 Program.visualization.loadMap2();
                 Program.visualization.initDraw();
             }
