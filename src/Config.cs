@@ -22,8 +22,8 @@ public class Config
     /// Current map size, separate from the DEFAULT constants so it can be changed at run time while
     /// the defaults stay fixed.
     /// </summary>
-    public static int mapRowCount = 40;
-    public static int mapColCount = 85;
+    public static int mapRowCount = DEFAULT_MAP_ROW_COUNT;
+    public static int mapColCount = DEFAULT_MAP_COL_COUNT;
     /// <summary>
     /// When false, the map is not read from mapFilepath.
     /// </summary>
@@ -82,7 +82,7 @@ public class Config
     public const int BASED_ON_CURRENT_FOOD_COUNT = 1;
     public const int CONSTANT_AMOUNT = 2;
     public const int LIVING_FOOD = 3;
-    public static int cropSpawnMethod = 3;
+    public static int cropSpawnMethod = LIVING_FOOD;
     public static int mutationRate = 3;
 
     // Reports

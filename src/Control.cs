@@ -83,7 +83,7 @@ namespace Herbal
                 // A value of -1 lets the loop tick without limit, and zero holds the simulation
                 // idle. The loop still sleeps and polls the stop flag, so Stop keeps working while
                 // it is held.
-                if (universe.TicksTillNextVisualization > 0 || universe.TicksTillNextVisualization == -1) { //Do not start simulation if requested number of ticks is set to zero.
+                if (universe.TicksTillNextVisualization > 0 || universe.TicksTillNextVisualization == Config.DO_NOT_WAIT_FOR_SIMULATION) { //Do not start simulation if requested number of ticks is set to zero.
                     int alive;
                     // The map is locked during the tick so that code sharing the same lock never
                     // sees a half-updated map.

@@ -309,7 +309,7 @@ namespace Herbal
 
                     // -1 switches off the countdown to the next drawing while visualization is
                     // off.
-                    Control.universe.TicksTillNextVisualization = -1;
+                    Control.universe.TicksTillNextVisualization = Config.DO_NOT_WAIT_FOR_SIMULATION;
                 }
                 finally
                 {

@@ -467,16 +467,16 @@ namespace Herbal.Model
                         {
                             switch (((Organism)Map.GetValue(row, col)).Orientation)
                             {
-                                case 0://NORTH
+                                case Organism.NORTH:
                                     Console.Write('A');
                                     break;
-                                case 1://EAST
+                                case Organism.EAST:
                                     Console.Write('>');
                                     break;
-                                case 2://SOUTH
+                                case Organism.SOUTH:
                                     Console.Write('V');
                                     break;
-                                case 3://WEST
+                                case Organism.WEST:
                                     Console.Write('<');
                                     break;
                                 default:
@@ -606,7 +606,7 @@ namespace Herbal.Model
             }
 
             // -1 disables the visualization countdown, so it is never decremented below that.
-            if (ticksTillNextVisualization != -1)
+            if (ticksTillNextVisualization != Config.DO_NOT_WAIT_FOR_SIMULATION)
             {
                 ticksTillNextVisualization--;
             }
@@ -715,7 +715,7 @@ namespace Herbal.Model
 
             switch (Config.cropSpawnMethod)
             {
-                case 0:
+                case Config.FIXED_AMOUNT_EVERY_PERIOD:
                     // food grows every cropPeriod rounds
                     if (++cropPeriodCounter > Config.cropPeriod)
                     {
@@ -723,7 +723,7 @@ namespace Herbal.Model
                         toCreate = Config.cropSize;
                     }
                     break;
-                case 1:
+                case Config.BASED_ON_CURRENT_FOOD_COUNT:
                     // food grows every cropPeriod rounds
                     // amount of new food depends on number of BasicFood remaining on map
                     if (++cropPeriodCounter > Config.cropPeriod)
@@ -733,7 +733,7 @@ namespace Herbal.Model
                         toCreate = Control.universe.FoodCount * Config.cropGrowthRate / 100;
                     }
                     break;
-                case 2:
+                case Config.CONSTANT_AMOUNT:
                     // food grows every cropPeriod rounds
                     if (++cropPeriodCounter > Config.cropPeriod)
                     {
@@ -743,7 +743,7 @@ namespace Herbal.Model
                         toCreate = Config.cropSize - Control.universe.FoodCount;
                     }
                     break;
-                case 3:
+                case Config.LIVING_FOOD:
                     // Living food ages, gains energy and reproduces on every tick, ignoring
                     // cropPeriod.
                     HandleLivingFood();

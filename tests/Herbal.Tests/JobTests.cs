@@ -75,7 +75,7 @@ namespace Herbal.Tests
                 App.Raise(period, "OnScroll", EventArgs.Empty);
                 App.Click(panel, "btnVisualization");
                 Assert.False(Program.visualization.Visualize);
-                Assert.Equal(-1, Control.universe.TicksTillNextVisualization);
+                Assert.Equal(Config.DO_NOT_WAIT_FOR_SIMULATION, Control.universe.TicksTillNextVisualization);
                 App.Click(panel, "btnVisualization");
                 Assert.True(Program.visualization.Visualize);
                 Assert.Equal(5, Control.universe.TicksTillNextVisualization);

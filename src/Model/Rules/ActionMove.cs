@@ -113,18 +113,18 @@ namespace Herbal.Model.Rules
                             // The winner gains the prey's energy less the fight cost, clamped at
                             // zero. The prey is then left just enough energy to outlive its own
                             // act in this tick, so it cannot starve and clear the winner's cell.
-                            target.Energy -= this.energyCost * 3;
+                            target.Energy -= this.energyCost * FIGHT_COST_MULTIPLIER;
                             this.energyGain = Math.Max(target.Energy, 0);
                             target.Energy = Config.dailyEnergyLoss + 1;
                             Control.universe.KillOrganism(target);
                             // A win costs three times the move cost, the same multiplier a lost
                             // fight charges both sides.
-                            organism.Energy = Math.Min(organism.Energy - (this.energyCost * 3) + this.energyGain, organism.Species.EnergyLimit);
+                            organism.Energy = Math.Min(organism.Energy - (this.energyCost * FIGHT_COST_MULTIPLIER) + this.energyGain, organism.Species.EnergyLimit);
                         }
                         else
                         {
-                            target.Energy -= this.energyCost * 3;
-                            organism.Energy -= this.energyCost * 3;
+                            target.Energy -= this.energyCost * FIGHT_COST_MULTIPLIER;
+                            organism.Energy -= this.energyCost * FIGHT_COST_MULTIPLIER;
                         }
                     }
                     else
@@ -164,20 +164,20 @@ namespace Herbal.Model.Rules
             switch (type)
             {
                 //successfull move
-                case 0:
+                case SUCCESFUL_MOVE:
                     organism.Energy = organism.Energy - this.energyCost;
                     break;
                 //successfull move plus energy gain
-                case 1:
+                case SUCCESFUL_MOVE_PLUS_ENERGY_GAIN:
                     organism.Energy = Math.Min(organism.Energy - this.energyCost + this.energyGain, organism.Species.EnergyLimit);
                     break;
                 //unsuccesful move
-                case 2:
+                case UNSUCCESFUL_MOVE:
                     organism.Energy = organism.Energy - this.penalization;
                     break;
                 //fight
-                case 3:
-                    organism.Energy = Math.Min(organism.Energy - this.energyCost * 3, organism.Species.EnergyLimit);
+                case FIGHT:
+                    organism.Energy = Math.Min(organism.Energy - this.energyCost * FIGHT_COST_MULTIPLIER, organism.Species.EnergyLimit);
                     break;
             }
 

@@ -33,7 +33,7 @@ namespace Herbal.Model.Rules
             {
                 // Orientation cycles through 0 to 3; left turn steps downward and wraps 0 to 3.
                 organism.Orientation -= 1;
-                if (organism.Orientation < 0) { organism.Orientation = 3; }
+                if (organism.Orientation < Organism.NORTH) { organism.Orientation = Organism.WEST; }
 
                 Control.universe.Counters[organism.Species + " successful " + Name + " execution count"] = (float)Control.universe.Counters[organism.Species + " successful " + Name + " execution count"] + 1;
 

@@ -33,7 +33,7 @@ namespace Herbal.Model.Rules
                 //obrat - doprava
                 organism.Orientation += 1;
                 // Orientation cycles through 0 to 3; right turn steps upward and wraps 3 to 0.
-                if (organism.Orientation > 3) { organism.Orientation = 0; }
+                if (organism.Orientation > Organism.WEST) { organism.Orientation = Organism.NORTH; }
 
                 Control.universe.Counters[organism.Species + " successful " + Name + " execution count"] = (float)Control.universe.Counters[organism.Species + " successful " + Name + " execution count"] + 1;
 
