@@ -280,41 +280,23 @@ namespace Herbal
             }
 
 
-            // temp holds the exact object that was locked, so Exit releases that same object even
-            // if the map reference changes in between.
-            Model.MapObject[,] temp = null;
-
             if (Program.visualization.Visualize)
             {
-                bool lockTaken = false;
-                try
+                // The countdown is changed under the map lock so the simulation thread never
+                // sees a half-made update while it draws.
+                lock (Control.universe.Map)
                 {
-                    // The countdown is changed under the map lock so the simulation thread never
-                    // sees a half-made update while it draws.
-                    System.Threading.Monitor.Enter(temp = Control.universe.Map, ref lockTaken);
-
                     Control.universe.TicksTillNextVisualization = Program.visualization.VisualizationPeriod;
-                }
-                finally
-                {
-                 if (lockTaken) System.Threading.Monitor.Exit(temp);
                 }
             }
             else
             {
-                bool lockTaken = false;
-                try
+                lock (Control.universe.Map)
                 {
-                    System.Threading.Monitor.Enter(temp = Control.universe.Map, ref lockTaken);
-
                     // -1 switches off the countdown to the next drawing while visualization is
                     // off.
                     Control.universe.TicksTillNextVisualization = Config.DO_NOT_WAIT_FOR_SIMULATION;
                 }
-                finally
-                {
-                if (lockTaken) System.Threading.Monitor.Exit(temp);
-                }   
             }
             
         }
