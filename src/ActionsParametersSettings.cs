@@ -143,7 +143,7 @@ namespace Herbal
             this.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.Name = "ActionsParametersSettings";
             this.Text = "Actions parameters settings";
-            this.Load += new System.EventHandler(this.Form2_Load);
+            this.Load += new System.EventHandler(this.ActionsParametersSettings_Load);
             this.Leave += new System.EventHandler(this.ActionsParametersSettings_Leave);
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -166,7 +166,7 @@ namespace Herbal
         /// <summary>
         /// Loads the actions to the list box and reads the action parameters file to get the configuration
         /// </summary>
-        private void Form2_Load(object sender, EventArgs e)
+        private void ActionsParametersSettings_Load(object sender, EventArgs e)
         {
             for (int i = 0; i < Program.ExistingActions.Count; i++)
             {

@@ -272,7 +272,7 @@ namespace Herbal
             this.btnexit.Size = new System.Drawing.Size(45, 45);
             this.btnexit.TabIndex = 5;
             this.btnexit.UseVisualStyleBackColor = true;
-            this.btnexit.Click += new System.EventHandler(this.button6_Click);
+            this.btnexit.Click += new System.EventHandler(this.btnexit_Click);
             // 
             // btnHero
             // 

@@ -72,7 +72,7 @@ namespace Herbal
             tools.Visible = false;
         }
 
-        private void button6_Click(object sender, EventArgs e)
+        private void btnexit_Click(object sender, EventArgs e)
         {
             // The simulation is stopped before the application exits.
             Control.Stop();

@@ -279,7 +279,7 @@ namespace Herbal
         /// <summary>
         /// Keeps the window above others only while the box is ticked.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void cBoxOnTop_CheckedChanged(object sender, EventArgs e)
         {
             this.TopMost = cBoxOnTop.Checked;
         }
@@ -490,7 +490,7 @@ namespace Herbal
             this.cBoxOnTop.TabIndex = 23;
             this.cBoxOnTop.Text = "Stay on top";
             this.cBoxOnTop.UseVisualStyleBackColor = true;
-            this.cBoxOnTop.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.cBoxOnTop.CheckedChanged += new System.EventHandler(this.cBoxOnTop_CheckedChanged);
             // 
             // pbPieCond
             // 

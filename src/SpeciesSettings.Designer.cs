@@ -266,7 +266,7 @@ namespace Herbal
             this.cBoxColors.Name = "cBoxColors";
             this.cBoxColors.Size = new System.Drawing.Size(100, 21);
             this.cBoxColors.TabIndex = 19;
-            this.cBoxColors.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox1_DrawItem);
+            this.cBoxColors.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cBoxColors_DrawItem);
             this.cBoxColors.SelectedIndexChanged += new System.EventHandler(this.cBoxColors_SelectedIndexChanged);
             // 
             // label11
@@ -371,7 +371,7 @@ namespace Herbal
             this.btnRemoveAllActions.Size = new System.Drawing.Size(34, 23);
             this.btnRemoveAllActions.TabIndex = 71;
             this.btnRemoveAllActions.UseVisualStyleBackColor = false;
-            this.btnRemoveAllActions.Click += new System.EventHandler(this.button14_Click);
+            this.btnRemoveAllActions.Click += new System.EventHandler(this.btnRemoveAllActions_Click);
             // 
             // btnAddAllActions
             // 
@@ -384,7 +384,7 @@ namespace Herbal
             this.btnAddAllActions.Size = new System.Drawing.Size(34, 23);
             this.btnAddAllActions.TabIndex = 70;
             this.btnAddAllActions.UseVisualStyleBackColor = false;
-            this.btnAddAllActions.Click += new System.EventHandler(this.button13_Click);
+            this.btnAddAllActions.Click += new System.EventHandler(this.btnAddAllActions_Click);
             // 
             // btnRemoveAllCondtiions
             // 
@@ -397,7 +397,7 @@ namespace Herbal
             this.btnRemoveAllCondtiions.Size = new System.Drawing.Size(34, 23);
             this.btnRemoveAllCondtiions.TabIndex = 69;
             this.btnRemoveAllCondtiions.UseVisualStyleBackColor = false;
-            this.btnRemoveAllCondtiions.Click += new System.EventHandler(this.button12_Click);
+            this.btnRemoveAllCondtiions.Click += new System.EventHandler(this.btnRemoveAllConditions_Click);
             // 
             // btnAddAllConditions
             // 
@@ -410,7 +410,7 @@ namespace Herbal
             this.btnAddAllConditions.Size = new System.Drawing.Size(34, 23);
             this.btnAddAllConditions.TabIndex = 68;
             this.btnAddAllConditions.UseVisualStyleBackColor = false;
-            this.btnAddAllConditions.Click += new System.EventHandler(this.button11_Click);
+            this.btnAddAllConditions.Click += new System.EventHandler(this.btnAddAllConditions_Click);
             // 
             // btnRemoveOneAction
             // 
@@ -423,7 +423,7 @@ namespace Herbal
             this.btnRemoveOneAction.Size = new System.Drawing.Size(34, 26);
             this.btnRemoveOneAction.TabIndex = 67;
             this.btnRemoveOneAction.UseVisualStyleBackColor = false;
-            this.btnRemoveOneAction.Click += new System.EventHandler(this.button3_Click);
+            this.btnRemoveOneAction.Click += new System.EventHandler(this.btnRemoveOneAction_Click);
             // 
             // btnAddOneAction
             // 
@@ -436,7 +436,7 @@ namespace Herbal
             this.btnAddOneAction.Size = new System.Drawing.Size(34, 26);
             this.btnAddOneAction.TabIndex = 66;
             this.btnAddOneAction.UseVisualStyleBackColor = false;
-            this.btnAddOneAction.Click += new System.EventHandler(this.button4_Click);
+            this.btnAddOneAction.Click += new System.EventHandler(this.btnAddOneAction_Click);
             // 
             // label9
             // 
@@ -483,7 +483,7 @@ namespace Herbal
             this.btnRemoveOneCondition.Size = new System.Drawing.Size(34, 26);
             this.btnRemoveOneCondition.TabIndex = 61;
             this.btnRemoveOneCondition.UseVisualStyleBackColor = false;
-            this.btnRemoveOneCondition.Click += new System.EventHandler(this.button2_Click);
+            this.btnRemoveOneCondition.Click += new System.EventHandler(this.btnRemoveOneCondition_Click);
             // 
             // btnAddOneCondition
             // 
@@ -496,7 +496,7 @@ namespace Herbal
             this.btnAddOneCondition.Size = new System.Drawing.Size(34, 26);
             this.btnAddOneCondition.TabIndex = 60;
             this.btnAddOneCondition.UseVisualStyleBackColor = false;
-            this.btnAddOneCondition.Click += new System.EventHandler(this.button1_Click);
+            this.btnAddOneCondition.Click += new System.EventHandler(this.btnAddOneCondition_Click);
             // 
             // label7
             // 
@@ -641,7 +641,7 @@ namespace Herbal
             this.btnSaveToFile.Size = new System.Drawing.Size(60, 60);
             this.btnSaveToFile.TabIndex = 1;
             this.btnSaveToFile.UseVisualStyleBackColor = false;
-            this.btnSaveToFile.Click += new System.EventHandler(this.button6_Click);
+            this.btnSaveToFile.Click += new System.EventHandler(this.btnSaveToFile_Click);
             // 
             // btnLoadFromFile
             // 
@@ -655,7 +655,7 @@ namespace Herbal
             this.btnLoadFromFile.Size = new System.Drawing.Size(60, 60);
             this.btnLoadFromFile.TabIndex = 0;
             this.btnLoadFromFile.UseVisualStyleBackColor = false;
-            this.btnLoadFromFile.Click += new System.EventHandler(this.button5_Click);
+            this.btnLoadFromFile.Click += new System.EventHandler(this.btnLoadFromFile_Click);
             // 
             // btnAddNewSpecies
             // 
@@ -670,7 +670,7 @@ namespace Herbal
             this.btnAddNewSpecies.Size = new System.Drawing.Size(35, 35);
             this.btnAddNewSpecies.TabIndex = 2;
             this.btnAddNewSpecies.UseVisualStyleBackColor = false;
-            this.btnAddNewSpecies.Click += new System.EventHandler(this.button7_Click);
+            this.btnAddNewSpecies.Click += new System.EventHandler(this.btnAddNewSpecies_Click);
             // 
             // groupBox4
             // 
@@ -696,7 +696,7 @@ namespace Herbal
             this.btnRemoveSpecies.Size = new System.Drawing.Size(35, 35);
             this.btnRemoveSpecies.TabIndex = 1;
             this.btnRemoveSpecies.UseVisualStyleBackColor = false;
-            this.btnRemoveSpecies.Click += new System.EventHandler(this.button9_Click);
+            this.btnRemoveSpecies.Click += new System.EventHandler(this.btnRemoveSpecies_Click);
             // 
             // lBoxAllSpecies
             // 
@@ -724,7 +724,7 @@ namespace Herbal
             this.Controls.Add(this.groupBox3);
             this.Name = "SpeciesSettings";
             this.Text = "Species settings";
-            this.Load += new System.EventHandler(this.Form4_Load);
+            this.Load += new System.EventHandler(this.SpeciesSettings_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);

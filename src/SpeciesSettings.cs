@@ -21,7 +21,7 @@ namespace Herbal
             InitializeComponent();
             cBoxGeneSelection.SelectedIndex = 0;
             lBoxAllSpecies.DataSource = null;
-            // Rebinds after clearing, for the same reason as the rebind in button7_Click.
+            // Rebinds after clearing, for the same reason as the rebind in btnAddNewSpecies_Click.
             lBoxAllSpecies.DataSource = Program.DataSource.getSpeciesList();
             clearSpeciesInfo();
 
@@ -166,7 +166,7 @@ namespace Herbal
         /// <summary>
         /// Prida novy druh
         /// </summary>
-        private void button7_Click(object sender, EventArgs e)
+        private void btnAddNewSpecies_Click(object sender, EventArgs e)
         {
             // Adds a default species, then selects the last row, which raises SelectedIndexChanged
             // and fills the form from it. This assumes addDefaultSpecies appends to the end of the
@@ -191,7 +191,7 @@ namespace Herbal
         /// <summary>
         /// Odstrani druh
         /// </summary>
-        private void button9_Click(object sender, EventArgs e)
+        private void btnRemoveSpecies_Click(object sender, EventArgs e)
         {
             // The species list, population sizes and spawn areas are parallel lists kept at the
             // same index, so all three must lose the same entry. A SelectedIndex of -1 throws
@@ -267,7 +267,7 @@ namespace Herbal
         /// <summary>
         /// pridat condition
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnAddOneCondition_Click(object sender, EventArgs e)
         {
             if (lBoxAllConditions.SelectedItem != null)
             {
@@ -279,7 +279,7 @@ namespace Herbal
         /// <summary>
         /// pridat action
         /// </summary>
-        private void button4_Click(object sender, EventArgs e)
+        private void btnAddOneAction_Click(object sender, EventArgs e)
         {
             if (lBoxAllActions.SelectedItem != null)
             {
@@ -291,7 +291,7 @@ namespace Herbal
         /// <summary>
         /// odebrat condition
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void btnRemoveOneCondition_Click(object sender, EventArgs e)
         {
             if (lBoxSpeciesConditions.SelectedItem != null)
             {
@@ -303,7 +303,7 @@ namespace Herbal
         /// <summary>
         /// odebrat action
         /// </summary>
-        private void button3_Click(object sender, EventArgs e)
+        private void btnRemoveOneAction_Click(object sender, EventArgs e)
         {
             if (lBoxSpeciesActions.SelectedItem != null)
             {
@@ -315,7 +315,7 @@ namespace Herbal
         /// <summary>
         /// Load
         /// </summary>
-        private void button5_Click(object sender, EventArgs e)
+        private void btnLoadFromFile_Click(object sender, EventArgs e)
         {
             // Blanks the form before the dialog opens. Cancelling leaves FileName empty, and the
             // defaults are then shown again on line 315.
@@ -341,7 +341,7 @@ namespace Herbal
         /// <summary>
         /// Save
         /// </summary>
-        private void button6_Click(object sender, EventArgs e)
+        private void btnSaveToFile_Click(object sender, EventArgs e)
         {
             //kontrola cisel a nebo prazdne textboxy
             if (numberControlZeroAllowed(tBoxSpeciesCount, true) & numberControl(tBoxGeneCount, true) & numberControl(tBoxMaxEnergy, true) &                 numberControl(tBoxConditionsCount, true) & numberControl(tBoxActionsCount, true) & numberControl(tBoxAgeLimit, true) &
@@ -403,7 +403,7 @@ namespace Herbal
         /// <summary>
         /// load Form
         /// </summary>
-        private void Form4_Load(object sender, EventArgs e)
+        private void SpeciesSettings_Load(object sender, EventArgs e)
         {
             // Fills the colour combo box with the names of Color's public static properties, so
             // Color.FromName can turn each entry back into a colour on lines 702 and 850.
@@ -711,7 +711,7 @@ namespace Herbal
             }
         }
 
-        private void button11_Click(object sender, EventArgs e)
+        private void btnAddAllConditions_Click(object sender, EventArgs e)
         {
             // AddRange copies the items before Clear runs, so each item ends up in the destination
             // list only once.
@@ -719,19 +719,19 @@ namespace Herbal
             lBoxAllConditions.Items.Clear();
         }
 
-        private void button12_Click(object sender, EventArgs e)
+        private void btnRemoveAllConditions_Click(object sender, EventArgs e)
         {
             lBoxAllConditions.Items.AddRange(lBoxSpeciesConditions.Items);
             lBoxSpeciesConditions.Items.Clear();
         }
 
-        private void button13_Click(object sender, EventArgs e)
+        private void btnAddAllActions_Click(object sender, EventArgs e)
         {
             lBoxSpeciesActions.Items.AddRange(lBoxAllActions.Items);
             lBoxAllActions.Items.Clear();
         }
 
-        private void button14_Click(object sender, EventArgs e)
+        private void btnRemoveAllActions_Click(object sender, EventArgs e)
         {
             lBoxAllActions.Items.AddRange(lBoxSpeciesActions.Items);
             lBoxSpeciesActions.Items.Clear();
@@ -772,7 +772,7 @@ namespace Herbal
         }
 
 
-        private void comboBox1_DrawItem(object sender, DrawItemEventArgs e)
+        private void cBoxColors_DrawItem(object sender, DrawItemEventArgs e)
         {
             drawColors(sender, e);
         }

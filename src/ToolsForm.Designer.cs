@@ -76,7 +76,7 @@ namespace Herbal
             this.btnDelete.Size = new System.Drawing.Size(43, 37);
             this.btnDelete.TabIndex = 3;
             this.btnDelete.UseVisualStyleBackColor = true;
-            this.btnDelete.Click += new System.EventHandler(this.button4_Click);
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             // 
             // button4
             // 
@@ -86,7 +86,7 @@ namespace Herbal
             this.button4.Size = new System.Drawing.Size(43, 37);
             this.button4.TabIndex = 4;
             this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click_1);
+            this.button4.Click += new System.EventHandler(this.button4_Click);
             // 
             // btnAddFood
             // 

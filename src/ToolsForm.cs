@@ -80,7 +80,7 @@ namespace Herbal
         /// Bound to the delete button: toggles delete mode, and turning it on clears the add,
         /// select and food modes so only one map tool is active.
         /// </summary>
-        private void button4_Click(object sender, EventArgs e)
+        private void btnDelete_Click(object sender, EventArgs e)
         {
             hideForms();
             Program.visualization.toAddFood = false;
@@ -143,7 +143,7 @@ namespace Herbal
             }
         }
 
-        private void button4_Click_1(object sender, EventArgs e)
+        private void button4_Click(object sender, EventArgs e)
         {
             hideForms();
             addPop.Visible = true;
