@@ -318,7 +318,7 @@ namespace Herbal
         private void btnLoadFromFile_Click(object sender, EventArgs e)
         {
             // Blanks the form before the dialog opens. Cancelling leaves FileName empty, and the
-            // defaults are then shown again on line 315.
+            // defaults are then shown again by clearSpeciesInfo below.
             clearSpeciesInfo(true);
             OpenFileDialog ofd = new OpenFileDialog();
             ofd.Filter = "XML File|*.xml";
@@ -406,7 +406,7 @@ namespace Herbal
         private void SpeciesSettings_Load(object sender, EventArgs e)
         {
             // Fills the colour combo box with the names of Color's public static properties, so
-            // Color.FromName can turn each entry back into a colour on lines 702 and 850.
+            // Color.FromName can turn each entry back into a colour in drawColors and saveChanges.
             Type colorType = typeof(System.Drawing.Color);
             // Získání vlastností struktury Color, vyfiltrování pouze statických vlastností s public modifikátorem přístupu
             System.Reflection.PropertyInfo[] propInfoList = colorType.GetProperties(BindingFlags.Static | BindingFlags.DeclaredOnly | BindingFlags.Public);
@@ -442,7 +442,7 @@ namespace Herbal
          */
         private void saveSpeciesToFile(string FileName)
         {
-            // The element order on lines 479 to 490 is only for readability. loadSpeciesFromFile
+            // The order of the AppendChild calls below is only for readability. loadSpeciesFromFile
             // looks up each element by tag name, so it does not depend on order.
             XmlDocument xmldoc = new XmlDocument();
             XmlDeclaration xmldecl = xmldoc.CreateXmlDeclaration("1.0", "utf-8", null);
@@ -914,7 +914,7 @@ namespace Herbal
                 lBoxSpeciesConditions.Items.Count > 0 & lBoxSpeciesActions.Items.Count > 0 & (string)cBoxColors.SelectedItem != string.Empty)
             {
                 // Reads the selected index before anything else, because the list rebind at the
-                // end resets selection and the same index is restored afterwards on line 906.
+                // end resets selection and the same index is restored afterwards.
                 int selectedIndex = lBoxAllSpecies.SelectedIndex;
                 int population = Convert.ToInt32(tBoxSpeciesCount.Text);
                 int geneCount = Convert.ToInt32(tBoxGeneCount.Text);
@@ -941,7 +941,7 @@ namespace Herbal
                 bool food = cBoxFood.Checked;
                 List<Species> foodSpeciesList = new List<Species>();
                 // The prey list holds Species objects, not names, so these are the instances from
-                // getSpeciesList added on lines 787 and 801.
+                // getSpeciesList added in lBoxAllSpecies_SelectedIndexChanged.
                 foreach (Species spe in lBoxPrey.Items)
                 {
                     foodSpeciesList.Add(spe);
