@@ -401,49 +401,49 @@ namespace Herbal
             {
                 // Children are read by position in the same order that SaveActionParameters writes
                 // them; non-numeric text throws FormatException, which the caller does not catch.
-                ActionParameters[0, i] = Convert.ToInt32(nodes[0].ChildNodes[i].InnerXml.ToString());
+                ActionParameters[0, i] = Convert.ToInt32(nodes[0].ChildNodes[i].InnerXml);
             }
 
             nodes = root.GetElementsByTagName("ActionMoveAlt");
             for (int i = 0; i < 3; i++)
             {
-                ActionParameters[1, i] = Convert.ToInt32(nodes[0].ChildNodes[i].InnerXml.ToString());
+                ActionParameters[1, i] = Convert.ToInt32(nodes[0].ChildNodes[i].InnerXml);
             }
 
             nodes = root.GetElementsByTagName("ActionWait");
             for (int i = 0; i < 3; i++)
             {
-                ActionParameters[2, i] = Convert.ToInt32(nodes[0].ChildNodes[i].InnerXml.ToString());
+                ActionParameters[2, i] = Convert.ToInt32(nodes[0].ChildNodes[i].InnerXml);
             }
 
             nodes = root.GetElementsByTagName("ActionClone");
             for (int i = 0; i < 3; i++)
             {
-                ActionParameters[3, i] = Convert.ToInt32(nodes[0].ChildNodes[i].InnerXml.ToString());
+                ActionParameters[3, i] = Convert.ToInt32(nodes[0].ChildNodes[i].InnerXml);
             }
 
             nodes = root.GetElementsByTagName("ActionCross");
             for (int i = 0; i < 3; i++)
             {
-                ActionParameters[4, i] = Convert.ToInt32(nodes[0].ChildNodes[i].InnerXml.ToString());
+                ActionParameters[4, i] = Convert.ToInt32(nodes[0].ChildNodes[i].InnerXml);
             }
 
             nodes = root.GetElementsByTagName("ActionTurnLeft");
             for (int i = 0; i < 3; i++)
             {
-                ActionParameters[5, i] = Convert.ToInt32(nodes[0].ChildNodes[i].InnerXml.ToString());
+                ActionParameters[5, i] = Convert.ToInt32(nodes[0].ChildNodes[i].InnerXml);
             }
 
             nodes = root.GetElementsByTagName("ActionTurnRight");
             for (int i = 0; i < 3; i++)
             {
-                ActionParameters[6, i] = Convert.ToInt32(nodes[0].ChildNodes[i].InnerXml.ToString());
+                ActionParameters[6, i] = Convert.ToInt32(nodes[0].ChildNodes[i].InnerXml);
             }
 
             nodes = root.GetElementsByTagName("ActionNull");
             for (int i = 0; i < 3; i++)
             {
-                ActionParameters[7, i] = Convert.ToInt32(nodes[0].ChildNodes[i].InnerXml.ToString());
+                ActionParameters[7, i] = Convert.ToInt32(nodes[0].ChildNodes[i].InnerXml);
             }
         }
         

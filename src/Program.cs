@@ -120,24 +120,24 @@ namespace Herbal
             /// <summary>
             /// Konstruktor struktury
             /// </summary>
-            /// <param name="v1">int geneCount- pocet Genów na DNA</param>
-            /// <param name="v2">int maxEnergy - celková Energia Organizmu</param>
-            /// <param name="v3">int conditionsCount</param>
-            /// <param name="v4">int actionsCount</param>
-            /// <param name="v5">int ageLimit</param>
-            /// <param name="v6">int ageVariance</param>
-            /// <param name="v7">int populationCount</param>
-            /// <param name="v8">bool eatsBasicFood</param>
-            public DefaultSpecies(int v1, int v2, int v3, int v4, int v5, int v6, int v7, bool v8)
+            /// <param name="geneCount">int geneCount- pocet Genów na DNA</param>
+            /// <param name="maxEnergy">int maxEnergy - celková Energia Organizmu</param>
+            /// <param name="conditionsCount">int conditionsCount</param>
+            /// <param name="actionsCount">int actionsCount</param>
+            /// <param name="ageLimit">int ageLimit</param>
+            /// <param name="ageVariance">int ageVariance</param>
+            /// <param name="populationCount">int populationCount</param>
+            /// <param name="eatsBasicFood">bool eatsBasicFood</param>
+            public DefaultSpecies(int geneCount, int maxEnergy, int conditionsCount, int actionsCount, int ageLimit, int ageVariance, int populationCount, bool eatsBasicFood)
             {
-                this.geneCount = v1;
-                this.maxEnergy = v2;
-                this.conditionsCount = v3;
-                this.actionsCount = v4;
-                this.ageLimit = v5;
-                this.ageVariance = v6;
-                this.populationCount = v7;
-                this.eatsBasicFood = v8;
+                this.geneCount = geneCount;
+                this.maxEnergy = maxEnergy;
+                this.conditionsCount = conditionsCount;
+                this.actionsCount = actionsCount;
+                this.ageLimit = ageLimit;
+                this.ageVariance = ageVariance;
+                this.populationCount = populationCount;
+                this.eatsBasicFood = eatsBasicFood;
             }
         }       
         
@@ -379,7 +379,7 @@ namespace Herbal
         /// <param name="Conditions">moznnosti podmienok dostupne pre jedincov daneho druhu</param>
         /// <param name="Actions">moznosti akcie dostupne pre jedincov daneho druhu</param>
         /// <param name="speciesCount">pocet organizmov daneho druhu na mape na zaciatku</param>
-        public void changeSpecies(int id, int geneCount, int maxEnergy, int ageLimit, int ageVariance, int conditionsCount, int actionsCount, int geneSelection, string speciesColor, System.Drawing.Color color, List<string> Conditions, List<string> Actions, int speciesCount, string spawnArea, bool eastsBasicFood, List<Species> Food)
+        public void changeSpecies(int id, int geneCount, int maxEnergy, int ageLimit, int ageVariance, int conditionsCount, int actionsCount, int geneSelection, string speciesColor, System.Drawing.Color color, List<string> Conditions, List<string> Actions, int speciesCount, string spawnArea, bool eatsBasicFood, List<Species> Food)
         {
             // id is used as a list index here, not as Species.Id; the two agree only while ids run
             // 1.. with no gaps and lists are offset accordingly, so the caller must pass the
@@ -395,7 +395,7 @@ namespace Herbal
             ListOfSpecies[id].SpeciesColor = speciesColor;
             ListOfSpecies[id].AvailableConditions = getConditionsList(Conditions);
             ListOfSpecies[id].AvailableActions = getActionsList(Actions);
-            ListOfSpecies[id].EatsBasicFood = eastsBasicFood;
+            ListOfSpecies[id].EatsBasicFood = eatsBasicFood;
             ListOfSpecies[id].Food = Food;
             // Keeps the parallel population and spawn-area lists in step with the species at the
             // same position.
@@ -412,17 +412,15 @@ namespace Herbal
         {
             // Draws from all registered rules, not a species' own subset; conditions and actions
             // may repeat within a gene.
-            List<Condition> ExistingConditionsTMP = Program.ExistingConditions;
-            List<Action> ExistingActionsTMP = Program.ExistingActions;
             List<Condition> temp_conditions = new List<Condition>();
             for (int i = 0; i < conditionCount; i++)
             {
-                temp_conditions.Add(ExistingConditionsTMP[random.Next(ExistingConditionsTMP.Count)]);
+                temp_conditions.Add(Program.ExistingConditions[random.Next(Program.ExistingConditions.Count)]);
             }
             List<Action> temp_actions = new List<Action>();
             for (int i = 0; i < actionCount; i++)
             {
-                temp_actions.Add(ExistingActionsTMP[random.Next(ExistingActionsTMP.Count)]);
+                temp_actions.Add(Program.ExistingActions[random.Next(Program.ExistingActions.Count)]);
             }
 
             return new RuleGene(temp_conditions, temp_actions, gene_id);

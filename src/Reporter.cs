@@ -93,10 +93,8 @@ namespace Herbal
         {
             if (text != null)
             {
-                char c;
-                foreach (char q in text)
+                foreach (char c in text)
                 {
-                    c = q;
                     // Each char is cut to its low byte, so only single-byte characters survive
                     // unchanged.
                     strm.WriteByte((byte)c);

@@ -263,32 +263,31 @@ namespace Herbal.GUI
                         foreach (XmlNode gene in info)
                         {
                             if (gene.HasChildNodes)
-                                if (gene.HasChildNodes)
+                            {
+                                foreach (XmlNode line in gene.ChildNodes)
                                 {
-                                    foreach (XmlNode line in gene.ChildNodes)
+                                    if (line.Name == "Conditions")
                                     {
-                                        if (line.Name == "Conditions")
+                                        if (line.HasChildNodes)
                                         {
-                                            if (line.HasChildNodes)
+                                            foreach (XmlNode condition in line.ChildNodes)
                                             {
-                                                foreach (XmlNode condition in line.ChildNodes)
-                                                {
-                                                    conditionNames.Add(condition.ChildNodes[0].Value);
-                                                }
+                                                conditionNames.Add(condition.ChildNodes[0].Value);
                                             }
                                         }
-                                        else if (line.Name == "Actions")
+                                    }
+                                    else if (line.Name == "Actions")
+                                    {
+                                        if (line.HasChildNodes)
                                         {
-                                            if (line.HasChildNodes)
+                                            foreach (XmlNode action in line.ChildNodes)
                                             {
-                                                foreach (XmlNode action in line.ChildNodes)
-                                                {
-                                                    actionNames.Add(action.ChildNodes[0].Value);
-                                                }
+                                                actionNames.Add(action.ChildNodes[0].Value);
                                             }
                                         }
                                     }
                                 }
+                            }
 
 
                             List<Condition> conditions = new List<Condition>();

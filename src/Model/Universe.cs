@@ -1301,9 +1301,9 @@ namespace Herbal.Model
                         {
                             if (Config.speciesAllActionsExecutionsCount)
                             {
-                                // The @ on j has no effect. allActions takes the non-"all" branch
-                                // and sums this species' all-execution counters.
-                                if (allActions("Species_" + @j) == 0)
+                                // allActions takes the non-"all" branch and sums this species'
+                                // all-execution counters.
+                                if (allActions("Species_" + j) == 0)
                                 {
                                     reportTable["Species_" + j + " all " + action.Name + " executions count"] = 0.0f;
                                 }
@@ -1346,7 +1346,7 @@ namespace Herbal.Model
                     {
                         for (int j = 1; j <= Control.universe.Species.Count; j++)
                         {
-                            if (allConditions("Species_" + @j) == 0)
+                            if (allConditions("Species_" + j) == 0)
                             {
                                 reportTable["Species_" + j + " " + condition.Name + " evaluations count"] = 0.0f;
                             }

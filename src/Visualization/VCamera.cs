@@ -15,7 +15,7 @@ namespace Herbal.Visualization
         public VCamera() 
         {
             // Starts zoomed out, inside the 0.1 to 1.4 range enforced by Zoom and doZoom.
-            this.zoom = (float)0.6; //default value
+            this.zoom = 0.6f; //default value
             this.pos = new Vector2(0,0); //default value
         }
         public float Zoom

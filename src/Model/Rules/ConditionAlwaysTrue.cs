@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace Herbal.Model.Rules
 {
     /// <summary>
@@ -28,10 +26,9 @@ namespace Herbal.Model.Rules
         /// </summary>
         public override bool Evaluate(Organism organism)
         {
-            Hashtable Counters = Control.universe.Counters;
             // Example: species "Sheep" gives "Sheep Always true evaluation count".
             string key = organism.Species + " " + this.Name + " evaluation count";
-            Counters[key] = ((float)(Control.universe.Counters[organism.Species + " " + this.Name + " evaluation count"]) + 1);
+            Control.universe.Counters[key] = (float)Control.universe.Counters[key] + 1;
             return true;
         }
     }
