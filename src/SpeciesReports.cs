@@ -195,18 +195,18 @@ namespace Herbal
 
         /// <summary>
         /// Copies one species' counters into the text boxes and redraws all four charts. Every key
-        /// read here must exist in help, because ToString and the float unboxing throw on a missing
-        /// entry. Each chart value must be boxed as a float, not a double or an int.
+        /// read here must exist in reportData, because ToString and the float unboxing throw on a
+        /// missing entry. Each chart value must be boxed as a float, not a double or an int.
         /// </summary>
-        public void RefreshForm(Hashtable help)
+        public void RefreshForm(Hashtable reportData)
         {
-            this.txtBoxNatality.Text = help[speciesString + " natality"].ToString();
-            this.txtBoxMortality.Text = help[speciesString + " mortality"].ToString();
-            this.txtBoxAverageAge.Text = help[speciesString + " average age"].ToString();
-            this.txtBoxOrganismCount.Text = help[speciesString + " organism count"].ToString();
-            this.txtBoxAverageEnergy.Text = help[speciesString + " average energy"].ToString();
-            this.txtBoxFoodConsumed.Text = help[speciesString + " food consumed"].ToString();
-            this.txtBoxAverageAgeOfDeath.Text = help[speciesString + " average age of death"].ToString();
+            this.txtBoxNatality.Text = reportData[speciesString + " natality"].ToString();
+            this.txtBoxMortality.Text = reportData[speciesString + " mortality"].ToString();
+            this.txtBoxAverageAge.Text = reportData[speciesString + " average age"].ToString();
+            this.txtBoxOrganismCount.Text = reportData[speciesString + " organism count"].ToString();
+            this.txtBoxAverageEnergy.Text = reportData[speciesString + " average energy"].ToString();
+            this.txtBoxFoodConsumed.Text = reportData[speciesString + " food consumed"].ToString();
+            this.txtBoxAverageAgeOfDeath.Text = reportData[speciesString + " average age of death"].ToString();
 
             
             // Refresh Conditions frequency
@@ -225,7 +225,7 @@ namespace Herbal
             {
                 // Key example: species "Sheep" and condition "Always true" give "Sheep Always true
                 // frequency".
-                pcCond.Data.Add(new ChartPoint(c.Name, (float)help[speciesString + " " + c.Name + " frequency"]));
+                pcCond.Data.Add(new ChartPoint(c.Name, (float)reportData[speciesString + " " + c.Name + " frequency"]));
             }
 
             // Each chart's former bitmap is disposed once the new one is in its picture box.
@@ -241,7 +241,7 @@ namespace Herbal
             {
                 // Reads "evaluations count" (plural), while ConditionAlwaysTrue writes "evaluation
                 // count", so the two keys differ.
-                pcCond2.Data.Add(new ChartPoint(c.Name, (float)help[speciesString + " " + c.Name + " evaluations count"]));
+                pcCond2.Data.Add(new ChartPoint(c.Name, (float)reportData[speciesString + " " + c.Name + " evaluations count"]));
             }
 
             Image oldPieCond2 = pbPieCond2.Image;
@@ -254,7 +254,7 @@ namespace Herbal
             pcAct.Data.Clear();
             foreach (Action a in oneSpecie.AvailableActions)
             {
-                pcAct.Data.Add(new ChartPoint(a.Name, (float)help[speciesString + " " + a.Name + " frequency"]));
+                pcAct.Data.Add(new ChartPoint(a.Name, (float)reportData[speciesString + " " + a.Name + " frequency"]));
             }
 
             Image oldPieAct = pbPieAct.Image;
@@ -268,7 +268,7 @@ namespace Herbal
             foreach (Action a in oneSpecie.AvailableActions)
             {
                 // This key has " all " after the species name, unlike the other three chart keys.
-                pcAct2.Data.Add(new ChartPoint(a.Name, (float)help[speciesString + " all " + a.Name + " executions count"]));
+                pcAct2.Data.Add(new ChartPoint(a.Name, (float)reportData[speciesString + " all " + a.Name + " executions count"]));
             }
 
             Image oldPieAct2 = pbPieAct2.Image;
