@@ -208,6 +208,12 @@ namespace Herbal
             catch
             {
             }
+            // The species left are numbered 1..count again, as the report counter keys
+            // ("Species_1" to "Species_<count>") assume.
+            for (int i = 0; i < Program.DataSource.getSpeciesList().Count; i++)
+            {
+                Program.DataSource.getSpeciesList()[i].Id = i + 1;
+            }
             // A fresh binding context drops the list position kept from before the removal, which
             // Mono would select again, out of range.
             lBoxAllSpecies.BindingContext = new BindingContext();

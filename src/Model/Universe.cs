@@ -1079,10 +1079,8 @@ namespace Herbal.Model
             {
                 foreach (Organism org in organisms)
                 {
-                    // Counter keys are built from the Species string form, so these lines only
-                    // land on the keys that ClearCounters seeds ("Species_N ...") if that string
-                    // is "Species_" followed by the species number. A key that was never seeded
-                    // makes the float unbox fail.
+                    // Counter keys are built from the Species string form, "Species_" followed
+                    // by the species number, the keys that ClearCounters seeds.
                     counters[org.Species + " organism count"] = (float)counters[org.Species + " organism count"] + 1;
                 }
             }

@@ -152,10 +152,16 @@ namespace Herbal.Tests
         {
             App.Reset();
             Program.DataSource.addDefaultSpecies(2);
+            Program.DataSource.addDefaultSpecies(3);
             using (SpeciesSettings page = new SpeciesSettings())
             {
                 page.Show();
                 App.Find<ListBox>(page, "lBoxAllSpecies").SelectedIndex = 1;
+                App.Click(page, "btnRemoveSpecies");
+                // Without the middle species the rest still run: their organisms read the
+                // counters that Init seeds.
+                Control.Init(Program.DataSource.ListOfSpecies, Program.DataSource.getSpeciesSizes(), Program.DataSource.ListOfSpawnAreas, Config.mapFilepath);
+                Control.universe.Tick();
                 App.Click(page, "btnRemoveSpecies");
                 App.Click(page, "btnRemoveSpecies");
             }
