@@ -161,8 +161,10 @@ namespace Herbal
 
                     // When no organism is left alive, a modal summary is shown and the loop ends.
                     // Stop is not called on this path, so the stop flag stays false and the report
-                    // is not written here.
+                    // is not written here. The Start button is left stopped, so its next press
+                    // starts a run.
                     if (alive == 0) { //If there are no living individuals.
+                        Visualization.VVisualization.IsStopped = true;
                         new SimulationStatistics() {
                             Message = {
                                 Text =

@@ -239,6 +239,10 @@ namespace Herbal.Tests
                 SimulationStatistics statistics = App.OpenForm<SimulationStatistics>();
                 Assert.StartsWith("The simulation ran for 1 ticks.\n3 organisms lived", statistics.Message.Text);
                 statistics.Invoke(new MethodInvoker(statistics.Close));
+                // The run that died out left Start stopped: after Init, one press starts a run.
+                App.Click(panel, "btnInit");
+                App.Click(panel, "btnStart");
+                App.WaitFor(() => Control.universe.Ticks > 0);
             });
         }
 
