@@ -150,21 +150,25 @@ namespace Herbal.Tests
         [Fact]
         public void RemovingASpeciesRemovesItsPopulationAndSpawnAreaToo()
         {
-            App.Reset();
-            Program.DataSource.addDefaultSpecies(2);
-            Program.DataSource.addDefaultSpecies(3);
-            using (SpeciesSettings page = new SpeciesSettings())
+            App.Start(panel =>
             {
-                page.Show();
-                App.Find<ListBox>(page, "lBoxAllSpecies").SelectedIndex = 1;
-                App.Click(page, "btnRemoveSpecies");
+                Program.DataSource.addDefaultSpecies(2);
+                Program.DataSource.addDefaultSpecies(3);
+                InSettings(panel, 0, settings =>
+                {
+                    App.Find<ListBox>(settings, "lBoxAllSpecies").SelectedIndex = 1;
+                    App.Click(settings, "btnRemoveSpecies");
+                });
                 // Without the middle species the rest still run: their organisms read the
                 // counters that Init seeds.
-                Control.Init(Program.DataSource.ListOfSpecies, Program.DataSource.getSpeciesSizes(), Program.DataSource.ListOfSpawnAreas, Config.mapFilepath);
+                App.Click(panel, "btnInit");
                 Control.universe.Tick();
-                App.Click(page, "btnRemoveSpecies");
-                App.Click(page, "btnRemoveSpecies");
-            }
+                InSettings(panel, 0, settings =>
+                {
+                    App.Click(settings, "btnRemoveSpecies");
+                    App.Click(settings, "btnRemoveSpecies");
+                });
+            });
             Assert.Empty(Program.DataSource.ListOfSpecies);
             Assert.Empty(Program.DataSource.ListOfPopulationsSize);
             Assert.Empty(Program.DataSource.ListOfSpawnAreas);
